@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
 
+namespace com.braretec.SoftInstaller.Comunicator.ComunicationData {
+
 [GeneratedCode("xsd", "2.0.50727.42")]
 [Serializable]
 [DesignerCategory("code")]
@@ -166,4 +168,5 @@ public class Binding {
             this.xmlField = value;
         }
     }
+}
 }

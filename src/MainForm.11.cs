@@ -19,10 +19,6 @@ using iTextSharp.text;
 using iTextSharp.text.xml;
 
 using log4net;
-using com.braretec.SoftInstaller.ExceptionSoftInstaller;
-using com.braretec.SoftInstaller.testConnect;
-using com.braretec.SoftInstaller.GenericXmlProvider;
-using com.braretec.SoftInstaller.Worker;
 
 using System.Text;
 

@@ -12,13 +12,9 @@ namespace com.braretec.SoftInstaller
 {
 	public partial class MainForm : Form
 	{
-		public ResourceManager rm;
-		public CultureInfo culture;
-		private bool refresh = false;
 		private TreeNode nodoSelezionato;
 		private TreeNode nodoSelezionatoInput;
 		private TreeNode nodoSelezionatoExprDisp;
-		private int inputR400Selezionato = -1;
 		
 		private TreeView tVWirelass;
 		private TreeView tVInput;
@@ -698,7 +694,6 @@ namespace com.braretec.SoftInstaller
 		/// build this key the same way, so an open branch in one view can be found again in the
 		/// other. Duplicates are harmless, because the list is only queried with Contains.
 		/// </summary>
-		List<string> listaNodiAperti;
 		/// <summary>
 		/// Walks the input tree. A node is recorded only when its Tag is a string, which holds only
 		/// for the device-type leaves. Input nodes carry an int Tag and the root has none, so both
@@ -745,7 +740,6 @@ namespace com.braretec.SoftInstaller
 	
 
 
-		public DeviceConfiguration configuration;
 
 		
 	}

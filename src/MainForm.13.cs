@@ -12,7 +12,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using log4net;
 using log4net.Config;
-using com.braretec.serialPort;
 
 
 namespace com.braretec.SoftInstaller {

@@ -10,8 +10,6 @@ using iTextSharp.text.pdf;
 using log4net;
 using System.Security.Cryptography;
 
-using com.braretec.DataBase;
-using com.braretec.SerialCommand;
 
 #endregion
 

@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using tools.assemblyinfo;
 using System.Globalization;
 using System.Resources;
-using org.apache.log4j;
 using System.Timers;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -51,8 +49,6 @@ namespace com.braretec.SoftInstaller
 
 		#endregion
 
-		private XmlBinaryTranslator translator;
-		public DeviceConfiguration configuration;
 		
 		#region loaders and unloaders
 

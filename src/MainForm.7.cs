@@ -11,7 +11,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using BRARETEC.globals;
 using System.Resources;
 
 namespace com.braretec.SoftInstaller

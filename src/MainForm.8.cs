@@ -14,7 +14,6 @@ using System.IO; // access to files and paths
 using System.Xml.Serialization;
 
 // The following allow to create barcodes
-using BarcodesGeneration;
 
 using com.braretec.SoftInstaller.Properties; // To use the project resources (Icons and Sounds)
 

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using log4net;
-using b_net;
-using Bini;
 
 
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using com.braretec.SoftInstaller.model;
 using System.Xml.Serialization;
-using com.braretec.SoftInstaller.model.Comunicator;
+using com.braretec.SoftInstaller.Comunicator.ComunicationData;
 using System.IO;
 using com.braretec.SoftInstaller.Comunicator;
 using System.Reflection;
