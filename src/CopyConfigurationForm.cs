@@ -53,6 +53,18 @@ namespace com.braretec.SoftInstaller
             refreshTraslatableString(this, new System.ComponentModel.ComponentResourceManager(typeof(CopyConfigurationForm)));
         }
 
+        /// <summary>
+        /// Applies the form's own resources to each control below the given one.
+        /// </summary>
+        private void refreshTraslatableString(Control control, ComponentResourceManager resources)
+        {
+            foreach (Control child in control.Controls)
+            {
+                resources.ApplyResources(child, child.Name);
+                refreshTraslatableString(child, resources);
+            }
+        }
+
         private void buttonOk_Click(object sender, EventArgs e)
         {
             // The caller only copies when the result is OK, so this must be set before Close.

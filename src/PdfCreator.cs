@@ -40,7 +40,7 @@ namespace com.braretec.SoftInstaller {
 
             foreach (string a in cols) {
                 cellInTable = new PdfPCell();
-                cellInTable.BackgroundColor = Color.LIGHT_GRAY;
+                cellInTable.BackgroundColor = BaseColor.LightGray;
                 cellInTable.Phrase = new Phrase(a);
                 table.AddCell(cellInTable);
             }

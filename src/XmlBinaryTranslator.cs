@@ -1339,21 +1339,21 @@ namespace com.braretec.SoftInstaller
                         {
                             // An unset value is written as 0, the same marker the decoder treats
                             // as "not set".
-                            if (deviceConfiguration.InputsConfiguration.Input[i].IN_INSPROG_IDSpecified) output.Add(deviceConfiguration.InputsConfiguration.Input[i].IN_INSPROG_ID);
+                            if (deviceConfiguration.InputsConfiguration.Input[i].IN_INSPROG_IDSpecified) output.Add((byte)deviceConfiguration.InputsConfiguration.Input[i].IN_INSPROG_ID);
                             else output.Add((byte)0);
                         }
                         break;
                     case "IN_TIED_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_INPUT; i++)
                         {
-                            if (deviceConfiguration.InputsConfiguration.Input[i].IN_TIED_IDSpecified) output.Add(deviceConfiguration.InputsConfiguration.Input[i].IN_TIED_ID);
+                            if (deviceConfiguration.InputsConfiguration.Input[i].IN_TIED_IDSpecified) output.Add((byte)deviceConfiguration.InputsConfiguration.Input[i].IN_TIED_ID);
                             else output.Add((byte)0);
                         }
                         break;
                     case "IN_ANDS_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_INPUT; i++)
                         {
-                            if (deviceConfiguration.InputsConfiguration.Input[i].IN_ANDS_IDSpecified) output.Add(deviceConfiguration.InputsConfiguration.Input[i].IN_ANDS_ID);
+                            if (deviceConfiguration.InputsConfiguration.Input[i].IN_ANDS_IDSpecified) output.Add((byte)deviceConfiguration.InputsConfiguration.Input[i].IN_ANDS_ID);
                             else output.Add((byte)0);
                         }
                         break;
@@ -1459,7 +1459,7 @@ namespace com.braretec.SoftInstaller
                     case "OUT_INPUT_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_OUTPUTS; i++)
                         {
-                            if (deviceConfiguration.OutputsConfiguration.Output[i].OUT_INPUT_IDSpecified) output.Add(deviceConfiguration.OutputsConfiguration.Output[i].OUT_INPUT_ID);
+                            if (deviceConfiguration.OutputsConfiguration.Output[i].OUT_INPUT_IDSpecified) output.Add((byte)deviceConfiguration.OutputsConfiguration.Output[i].OUT_INPUT_ID);
                             else output.Add((byte)0);
                         }
                         break;
@@ -1495,12 +1495,12 @@ namespace com.braretec.SoftInstaller
                         break;
                     case "USERS_OUT_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_USERS; i++)
-                            if (deviceConfiguration.Users.User[i].USERS_OUT_IDSpecified) output.Add(deviceConfiguration.Users.User[i].USERS_OUT_ID);
+                            if (deviceConfiguration.Users.User[i].USERS_OUT_IDSpecified) output.Add((byte)deviceConfiguration.Users.User[i].USERS_OUT_ID);
                             else output.Add((byte)0);
                         break;
                     case "USER_TIMERS_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_USERS; i++)
-                            if (deviceConfiguration.Users.User[i].USER_TIMERS_IDSpecified) output.Add(deviceConfiguration.Users.User[i].USER_TIMERS_ID);
+                            if (deviceConfiguration.Users.User[i].USER_TIMERS_IDSpecified) output.Add((byte)deviceConfiguration.Users.User[i].USER_TIMERS_ID);
                             else output.Add((byte)0);
                         break;
                     case "USERS_PART_ID":
@@ -1606,13 +1606,13 @@ namespace com.braretec.SoftInstaller
                     case "PROG_TIED_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_SYSTEMS; i++)
                         {
-                            for (int j = 0; j < deviceConfiguration.Config.MAX_PROGRAMS; j++) if (deviceConfiguration.Areas.Area[i].Programs.Program[j].PROG_TIED_IDSpecified) output.Add(deviceConfiguration.Areas.Area[i].Programs.Program[j].PROG_TIED_ID);else output.Add((byte)0);
+                            for (int j = 0; j < deviceConfiguration.Config.MAX_PROGRAMS; j++) if (deviceConfiguration.Areas.Area[i].Programs.Program[j].PROG_TIED_IDSpecified) output.Add((byte)deviceConfiguration.Areas.Area[i].Programs.Program[j].PROG_TIED_ID);else output.Add((byte)0);
                         }
                         break;
                     case "PROGSIRENA_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_SYSTEMS; i++)
                         {
-                            for (int j = 0; j < deviceConfiguration.Config.MAX_PROGRAMS; j++) if (deviceConfiguration.Areas.Area[i].Programs.Program[j].PROGSIRENA_IDSpecified) output.Add(deviceConfiguration.Areas.Area[i].Programs.Program[j].PROGSIRENA_ID); else output.Add((byte)0);
+                            for (int j = 0; j < deviceConfiguration.Config.MAX_PROGRAMS; j++) if (deviceConfiguration.Areas.Area[i].Programs.Program[j].PROGSIRENA_IDSpecified) output.Add((byte)deviceConfiguration.Areas.Area[i].Programs.Program[j].PROGSIRENA_ID); else output.Add((byte)0);
                         }
                         break;
                     case "SLAVECANINS_ID":
@@ -1690,10 +1690,10 @@ namespace com.braretec.SoftInstaller
                         {
                             for (int j = 0; j < 5; j++)
                             {
-                                output.Add(deviceConfiguration.Areas.Area[i].TIME_EXCLUDE_IDs.TIME_EXCLUDE_ID[j].start_day);
-                                output.Add(deviceConfiguration.Areas.Area[i].TIME_EXCLUDE_IDs.TIME_EXCLUDE_ID[j].start_month);
-                                output.Add(deviceConfiguration.Areas.Area[i].TIME_EXCLUDE_IDs.TIME_EXCLUDE_ID[j].end_day);
-                                output.Add(deviceConfiguration.Areas.Area[i].TIME_EXCLUDE_IDs.TIME_EXCLUDE_ID[j].end_month);
+                                output.Add((byte)deviceConfiguration.Areas.Area[i].TIME_EXCLUDE_IDs.TIME_EXCLUDE_ID[j].start_day);
+                                output.Add((byte)deviceConfiguration.Areas.Area[i].TIME_EXCLUDE_IDs.TIME_EXCLUDE_ID[j].start_month);
+                                output.Add((byte)deviceConfiguration.Areas.Area[i].TIME_EXCLUDE_IDs.TIME_EXCLUDE_ID[j].end_day);
+                                output.Add((byte)deviceConfiguration.Areas.Area[i].TIME_EXCLUDE_IDs.TIME_EXCLUDE_ID[j].end_month);
                             }
                         }
                         break;
@@ -2304,7 +2304,8 @@ namespace com.braretec.SoftInstaller
         }
         
         /// <summary>
-        /// Lists the event names from the EVENTI_ID bindings, in file order.
+        /// Lists the first version.EVENTFLAGS_ID event names from the EVENTI_ID bindings, in file
+        /// order.
         /// </summary>
         public List<String> getEventNames()
         {
@@ -2322,6 +2323,7 @@ namespace com.braretec.SoftInstaller
                             {
                                 ret.Add(b.xml);
                             }
+                            counter++;
                         }
                     }
                 }
@@ -2331,8 +2333,9 @@ namespace com.braretec.SoftInstaller
         }
 
         /// <summary>
-        /// Lists the ADEMCO_MODE_ID bindings as name/value pairs. The value is the binding's hex
-        /// text parsed to an int, so a non-hex binding throws out of this method.
+        /// Lists the first version.ADEMCO_MODE_ID bindings of ADEMCO_MODE_ID as name/value pairs. The
+        /// value is the binding's hex text parsed to an int, so a non-hex binding throws out of this
+        /// method.
         /// </summary>
         public List<KeyValueItem> getAdemcoEvents()
         {
@@ -2350,6 +2353,7 @@ namespace com.braretec.SoftInstaller
                             {
                                 ret.Add(new KeyValueItem(b.xml, int.Parse(b.binary, System.Globalization.NumberStyles.HexNumber)));
                             }
+                            counter++;
                         }
                     }
                 }
