@@ -539,7 +539,7 @@ namespace com.braretec.SoftInstaller
             {
                 string currentPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                 string customerID = this.customerBase.Customer[this.listViewCustomerBase.SelectedIndices[0]].ID.ToString();
-                string configurationFilePath = currentPath + "/" + Settings.Default.CustomerBaseFilePath;
+                string configurationFilePath = currentPath + "/" + Settings.Default.ConfigurationStoreDirectory + "/" + customerID + ".xml";
 
                 if (File.Exists(configurationFilePath))
                 {

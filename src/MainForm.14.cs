@@ -491,7 +491,7 @@ namespace com.braretec.SoftInstaller
 
 			int inputSelezionatoScelto = inputR400Selezionato - 1;
 			if (!refresh) {
-				if (comboBox_IN_FUNCTION_IDR.SelectedIndex == 0) {
+				if (comboBox_IN_INSPROG_IDR.SelectedIndex == 0) {
 					configuration.InputsConfiguration.Input[inputSelezionatoScelto].IN_INSPROG_IDSpecified = false;
 				}
 				else {
@@ -575,9 +575,9 @@ namespace com.braretec.SoftInstaller
 
 			int inputSelezionatoScelto = inputR400Selezionato - 1;
 			if (!refresh) {
-				// The AND time is kept in configuration.Ands.And at the same index as the input,
+				// The AND time is kept on the chosen AND group, at configuration.Ands.And[group - 1],
 				// not on the input itself. Example: 1 min 5 s gives 65.
-				configuration.Ands.And[inputSelezionatoScelto].IN_ANDTIME_ID = ((((int) this.numericUpDown_IN_ANDTIME_ID_minutesR.Value * 60) + (int) this.numericUpDown_IN_ANDTIME_ID_secondsR.Value));
+				configuration.Ands.And[comboBox_IN_ANDS_IDR.SelectedIndex - 1].IN_ANDTIME_ID = ((((int) this.numericUpDown_IN_ANDTIME_ID_minutesR.Value * 60) + (int) this.numericUpDown_IN_ANDTIME_ID_secondsR.Value));
 			}
 		}
 
@@ -589,7 +589,7 @@ namespace com.braretec.SoftInstaller
 
 			int inputSelezionatoScelto = inputR400Selezionato - 1;
 			if (!refresh) {
-				configuration.Ands.And[inputSelezionatoScelto].IN_ANDTIME_ID = ((((int) this.numericUpDown_IN_ANDTIME_ID_minutesR.Value * 60) + (int) this.numericUpDown_IN_ANDTIME_ID_secondsR.Value));
+				configuration.Ands.And[comboBox_IN_ANDS_IDR.SelectedIndex - 1].IN_ANDTIME_ID = ((((int) this.numericUpDown_IN_ANDTIME_ID_minutesR.Value * 60) + (int) this.numericUpDown_IN_ANDTIME_ID_secondsR.Value));
 			}
 		}
 

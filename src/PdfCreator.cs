@@ -24,7 +24,9 @@ namespace com.braretec.SoftInstaller {
         /// </summary>
         public void build() {
             Document document = new Document(PageSize.A4.Rotate(), 50f, 50f, 50f, 50f);
-            PdfWriter.GetInstance(document, new FileStream("c:\\HelloWorldMultiple.pdf", FileMode.Create));
+            // The report goes to the root of the current drive; under Mono with MONO_IOMAP=all
+            // that is /HelloWorldMultiple.pdf.
+            PdfWriter.GetInstance(document, new FileStream("\\HelloWorldMultiple.pdf", FileMode.Create));
             document.Open();
             
             Chapter chapterNoNumber = new Chapter(new Paragraph("Configurazione Ingressi"), 1);

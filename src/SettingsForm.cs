@@ -415,6 +415,8 @@ namespace com.braretec.SoftInstaller
 
         private void buttonApply_Click(object sender, EventArgs e)
         {
+            // The modem values are applied first, so the Save below writes them too.
+            saveModemSettings();
             // With no port selected the dialog stays open and the stored port name is left
             // unchanged.
             if (this.comboBoxSerialPortName.SelectedIndex != -1)
@@ -429,7 +431,6 @@ namespace com.braretec.SoftInstaller
                 Settings.Default.Save();
                 this.Close();
             }
-            saveModemSettings();
         }
 
     }

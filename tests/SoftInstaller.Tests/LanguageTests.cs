@@ -13,15 +13,16 @@ namespace com.braretec.SoftInstaller.Tests
     public class LanguageTests
     {
         static readonly string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+        static readonly string languageDir = Path.Combine(baseDir, "language");
 
         /// <summary>
         /// The Italian file is the reference: its keys are the literal keys of the code. The keys
         /// built at run time are listed here from the enums and from model/ComunicatorData.xml.
         /// </summary>
-        static List<string> keysAskedByCode()
+        static HashSet<string> keysAskedByCode()
         {
-            List<string> keys = new List<string>();
-            using (ResourceReader reader = new ResourceReader(baseDir + "language/language.resources"))
+            HashSet<string> keys = new HashSet<string>();
+            using (ResourceReader reader = new ResourceReader(Path.Combine(languageDir, "language.resources")))
             {
                 foreach (DictionaryEntry entry in reader) keys.Add((string)entry.Key);
             }
@@ -30,10 +31,10 @@ namespace com.braretec.SoftInstaller.Tests
             {
                 foreach (string member in Enum.GetNames(t)) keys.Add(t.Name + "." + member);
             }
-            keys.AddRange(Enum.GetNames(typeof(GSM_MODE_ID)));
+            keys.UnionWith(Enum.GetNames(typeof(GSM_MODE_ID)));
 
             ComunicationData data;
-            using (FileStream file = File.OpenRead(baseDir + "model/ComunicatorData.xml"))
+            using (FileStream file = File.OpenRead(Path.Combine(baseDir, "model", "ComunicatorData.xml")))
             {
                 data = (ComunicationData)new XmlSerializer(typeof(ComunicationData)).Deserialize(file);
             }
@@ -63,7 +64,7 @@ namespace com.braretec.SoftInstaller.Tests
         public void EachLanguageHasEveryKeyTheCodeAsksFor(string name, string culture)
         {
             // Loaded the way MainForm() loads the language chosen in language_cfg.xml.
-            ResourceManager rm = ResourceManager.CreateFileBasedResourceManager(name, baseDir + "language", null);
+            ResourceManager rm = ResourceManager.CreateFileBasedResourceManager(name, languageDir, null);
             CultureInfo myCI = new CultureInfo(culture, false);
 
             List<string> missing = new List<string>();

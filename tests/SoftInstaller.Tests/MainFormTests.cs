@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -22,52 +23,79 @@ namespace com.braretec.SoftInstaller.Tests
             "greekToolStripMenuItem", "manualToolStripMenuItem", "infoToolStripMenuItem" };
 
         /// <summary>
-        /// Opens the main window as Program.Main does. MainForm() shows the customer dialog modally,
-        /// so a timer, which ticks inside the dialog's loop, cancels the dialog once it is shown.
+        /// MainForm() reads its files from the application's base directory followed by a file name,
+        /// as a started program's base directory ends with a separator; the test runner's does not, so
+        /// the window is opened in a domain whose base directory does.
         /// </summary>
         [Fact]
         public void MainWindowOpensWithItsTabsMenusAndControls()
         {
-            Exception error = null;
-            Thread ui = new Thread(() =>
+            AppDomain domain = AppDomain.CreateDomain("main window", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/" });
+            try
             {
-                try
-                {
-                    bool customerDialogShown = false;
-                    System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
-                    closer.Tick += (s, e) =>
-                    {
-                        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                        {
-                            if (open is CustomerBaseForm && open.Visible) { customerDialogShown = true; open.Close(); }
-                        }
-                    };
-                    closer.Start();
-                    MainForm form = new MainForm();
-                    closer.Stop();
+                ((MainWindowCheck)domain.CreateInstanceAndUnwrap(typeof(MainWindowCheck).Assembly.FullName, typeof(MainWindowCheck).FullName)).Run();
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
 
-                    Assert.True(customerDialogShown);
-                    TabControl tabs = (TabControl)form.Controls.Find("tabControl1", true).Single();
-                    Assert.Equal(tabNames, tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
-                    Assert.All(tabs.TabPages.Cast<TabPage>(), p => Assert.False(string.IsNullOrEmpty(p.Text), p.Name));
-                    foreach (string name in menuNames)
+        public class MainWindowCheck : MarshalByRefObject
+        {
+            static IEnumerable<ToolStripItem> menuItems(ToolStripItemCollection items)
+            {
+                return items.OfType<ToolStripMenuItem>().SelectMany(i => new ToolStripItem[] { i }.Concat(menuItems(i.DropDownItems)));
+            }
+
+            /// <summary>
+            /// Opens the main window as Program.Main does. MainForm() shows the customer dialog
+            /// modally, so a timer, which ticks inside the dialog's loop, cancels it once it is shown.
+            /// </summary>
+            public void Run()
+            {
+                Exception error = null;
+                Thread ui = new Thread(() =>
+                {
+                    try
                     {
-                        ToolStripItem item = form.MainMenuStrip.Items.Find(name, true).Single();
-                        Assert.False(string.IsNullOrEmpty(item.Text), name);
+                        bool customerDialogShown = false;
+                        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+                        closer.Tick += (s, e) =>
+                        {
+                            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                            {
+                                if (open is CustomerBaseForm && open.Visible) { customerDialogShown = true; open.Close(); }
+                            }
+                        };
+                        closer.Start();
+                        MainForm form = new MainForm();
+                        closer.Stop();
+
+                        Assert.True(customerDialogShown);
+                        TabControl tabs = (TabControl)form.Controls.Find("tabControl1", true).Single();
+                        Assert.Equal(tabNames, tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
+                        Assert.All(tabs.TabPages.Cast<TabPage>(), p => Assert.False(string.IsNullOrEmpty(p.Text), p.Name));
+                        foreach (string name in menuNames)
+                        {
+                            ToolStripItem item = menuItems(form.MainMenuStrip.Items).Single(i => i.Name == name);
+                            Assert.False(string.IsNullOrEmpty(item.Text), name);
+                        }
+                        // Every control of the window sits in a parent, so a user can reach it.
+                        foreach (FieldInfo field in typeof(MainForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+                        {
+                            if (field.GetValue(form) is Control control && !(control is Form)) Assert.True(control.Parent != null, field.Name);
+                        }
+                        form.Close();
                     }
-                    // Every control of the window sits in a parent, so a user can reach it.
-                    foreach (FieldInfo field in typeof(MainForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-                    {
-                        if (field.GetValue(form) is Control control && !(control is Form)) Assert.True(control.Parent != null, field.Name);
-                    }
-                    form.Close();
-                }
-                catch (Exception e) { error = e; }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            if (error != null) throw new Exception(error.Message, error);
+                    catch (Exception e) { error = e; }
+                });
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+                ui.Join();
+                if (error != null) throw new Exception(error.ToString());
+            }
         }
     }
 }

@@ -27,12 +27,6 @@ namespace com.braretec.SoftInstaller.Tests
         BackgroundWorker connection;
         bool connectionEnded;
 
-        public PanelTests()
-        {
-            // progress reports go to the thread pool, not to the test runner's threads
-            SynchronizationContext.SetSynchronizationContext(null);
-        }
-
         void start(string options)
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
@@ -57,6 +51,8 @@ namespace com.braretec.SoftInstaller.Tests
             connection.ProgressChanged += (s, e) => { lock (statuses) statuses.Add((CONNECTION_STATUS)((object[])e.UserState)[0]); };
             connectionEnded = false;
             connection.DoWork += (s, e) => { how(connection); connectionEnded = true; };
+            // the connection runs until the test ends: not an operation of the test runner's context
+            SynchronizationContext.SetSynchronizationContext(null);
             connection.RunWorkerAsync();
             for (int i = 0; i < 600 && !connectionEnded && !has(CONNECTION_STATUS.CONNECTION_ON); i++) Thread.Sleep(100);
             return has(CONNECTION_STATUS.CONNECTION_ON);

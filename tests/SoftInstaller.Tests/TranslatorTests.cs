@@ -68,6 +68,7 @@ namespace com.braretec.SoftInstaller.Tests
         {
             XmlBinaryTranslator translator = new XmlBinaryTranslator();
             DeviceConfiguration conf = template("S412");
+            conf.Modem.ADEMCO_TEL_IDS.ADEMCO_TEL_ID[0] = "0412345";
             byte[] phones = Encoding.ASCII.GetBytes("0412X5".PadRight(16) + "\0" + "".PadRight(16) + "\0" + "".PadRight(16) + "\0");
             ComunicatorCache cache = new ComunicatorCache();
             cache.setVariableByName("ADEMCO_TEL_ID", phones);
