@@ -849,13 +849,6 @@ namespace com.braretec.SoftInstaller
             resources.ApplyResources(this.infoToolStripMenuItem, "infoToolStripMenuItem");
             this.infoToolStripMenuItem.Click += new System.EventHandler(this.infoToolStripMenuItem_Click);
             // 
-            // tabPage3
-            // 
-            this.tabPage3.Controls.Add(this.label4);
-            this.tabPage3.Controls.Add(this.label5);
-            this.tabPage3.Controls.Add(this.comboBox2);
-            this.tabPage3.Controls.Add(this.numericUpDown4);
-            // 
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.tabPageSettings);

@@ -77,9 +77,9 @@ public partial class MainForm : System.Windows.Forms.Form
 						listView_V_EVSMSTEL_ID.Items.Add(value);
 					}
 				}
-				if (comboBoxVocalEvents.SelectedIndex != -1)
+				if (comboBoxSmSEvents.SelectedIndex != -1)
 				{
-					loadConfigurationVocalSynthesis_Events(comboBoxVocalEvents.SelectedIndex);
+					loadConfigurationVocalSynthesisSMS_Events(comboBoxSmSEvents.SelectedIndex);
 				}
 			}
 			finally

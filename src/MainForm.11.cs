@@ -341,6 +341,16 @@ namespace com.braretec.SoftInstaller
 		}
 		
 		
+		/// <summary>
+		/// Mono reads the text shown by the edited combo back as a TIMER_ID name, which fails for the
+		/// translated names and raises DataError; the chosen item's value is then set on the cell, so
+		/// CellValueChanged stores it as it does under .NET.
+		/// </summary>
+		private void dataGridView_TIMER_ID_DataError(object sender, DataGridViewDataErrorEventArgs e)
+		{
+			dataGridView_TIMER_ID.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ((ComboBox)dataGridView_TIMER_ID.EditingControl).SelectedValue;
+		}
+		
 		void buttonExportEventToTextFile_Click(object sender, EventArgs e)
 		{
 			// An empty event list is reported instead of writing a file with only the header.

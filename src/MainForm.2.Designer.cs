@@ -96,6 +96,7 @@ namespace com.braretec.SoftInstaller
             this.dataGridView_TIMER_ID.Name = "dataGridView_TIMER_ID";
             this.dataGridView_TIMER_ID.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_TIMER_ID_CellValueChanged);
             this.dataGridView_TIMER_ID.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridView_TIMER_ID_CurrentCellDirtyStateChanged);
+            this.dataGridView_TIMER_ID.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView_TIMER_ID_DataError);
             // 
             // panel10
             // 

@@ -43,9 +43,9 @@ namespace com.braretec.SoftInstaller.Comunicator
                         Thread.Sleep(5);
                 }
             }
-            catch (InvalidOperationException)
+            catch (Exception)
             {
-                // the port was closed while it was being read
+                // the port was closed by another thread while it was being looked at
             }
         }
     }

@@ -6,11 +6,17 @@ src/Comunicator/Comunicator.cs sends:
 - the modem: 'A' (reset, or answer while ringing) -> 'O' / 'C', 'D'+number -> 'C', 'H' hangs up;
   after a login by modem with CALLBACK_ID set it asks for a callback ('O'), and after the
   hang-up it rings ('R') until answered; SIGUSR1 makes it ring at once (the panel calls);
-- the panel: password 'P' -> 'K' (or 'O' for the callback), a wrong one -> 'E';
-  'D' id -> size, 'R'/'W' packets of the current variable, 'M' page, 'S' status, 'X' execute.
+- the panel: password 'P' -> 'K' (or 'O' for the callback), a wrong one -> 'E'; the password
+  is the technician password (TECNO_PSWD_ID), so a change made by the program holds at the
+  next login; 'D' id -> size, 'R'/'W' packets of the current variable, 'M' page, 'S' status
+  (model, firmware, inputs, outputs, programs), 'X' execute (0x02: new key code).
 Variables are found by their codes in model/ComunicatorData.xml, sized as XmlBinaryTranslator
 encodes them for the Config of model/<MODEL>.xml; memory starts from values that decode to a
-valid configuration and keeps what the program writes until the stand-in stops.
+valid configuration and keeps what the program writes until the stand-in stops. It holds a
+few events (EVENTI_ID) and adds some (wrong code, programming, date and time changed); the
+status follows the memory (disabled inputs never open, automatic programs active, inverted
+outputs on), and battery and signal of the wireless devices (EXPRS_BATT_LEV, EXPRS_RSSI_LEV)
+move a little at each look.
 
 Settings (option or environment): --model PANEL_MODEL (S8128),
 --firmware PANEL_FIRMWARE (3.1), --password PANEL_PASSWORD (123456), --callback PANEL_CALLBACK=1,
@@ -95,14 +101,15 @@ class Panel:
 
     def read_config(self, path):
         config = {}
-        for el in ET.parse(path).getroot().iter():
+        root = ET.parse(path).getroot()
+        for el in root.iter():
             for key, value in el.attrib.items():
                 if key.startswith("MAX_"):
                     config.setdefault(key, int(value))
             if el.tag.startswith("MAX_") and el.text:
                 config.setdefault(el.tag, int(el.text))
         # MAX_EXPR is left out of the file at its default, 8 (DeviceConfigurationTypes.cs)
-        wireless = ET.parse(path).getroot().find("WirelessConfiguration")
+        wireless = root.find("WirelessConfiguration")
         config.setdefault("MAX_EXPR", 0 if wireless is None else 8)
         return config
 
@@ -371,10 +378,16 @@ def main():
     p.add_argument("--callback", action="store_true", default=env("PANEL_CALLBACK", "") not in ("", "0"))
     p.add_argument("--model-dir", default=env("PANEL_MODEL_DIR", os.path.join(here, "..", "src", "model")))
     args = p.parse_args()
-    if env("PANEL_PIDFILE"):
-        with open(env("PANEL_PIDFILE"), "w") as f:
+    pidfile = env("PANEL_PIDFILE")          # for stubs/panel.sh call
+    if pidfile:
+        with open(pidfile, "w") as f:
             f.write(str(os.getpid()))
-    Panel(args).run()
+    signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
+    try:
+        Panel(args).run()
+    finally:
+        if pidfile:
+            os.remove(pidfile)
 
 
 if __name__ == "__main__":

@@ -1098,17 +1098,7 @@ namespace com.braretec.SoftInstaller.Comunicator
 
                 // firstReceiveMaxWait is shared state. Every phase (ring, dial, handshake, cable)
                 // sets it before reading, so the value last set applies here.
-                int maxWait = firstReceiveMaxWait;
-                // Mono never raises DataReceived, so there the port is polled until the first byte
-                // arrives or the wait expires, and the handler is called directly.
-                if (Type.GetType("Mono.Runtime") != null)
-                {
-                    DateTime limit = DateTime.Now.AddMilliseconds(firstReceiveMaxWait);
-                    while (serialPort.BytesToRead == 0 && DateTime.Now < limit) Thread.Sleep(10);
-                    serialPort_DataReceived(serialPort, null);
-                    maxWait = 0;
-                }
-                if (startReceiving.WaitOne(maxWait, false))
+                if (startReceiving.WaitOne(firstReceiveMaxWait, false))
                 {
 
                     //Wait B-Received

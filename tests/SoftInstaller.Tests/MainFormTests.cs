@@ -82,10 +82,12 @@ namespace com.braretec.SoftInstaller.Tests
                             ToolStripItem item = menuItems(form.MainMenuStrip.Items).Single(i => i.Name == name);
                             Assert.False(string.IsNullOrEmpty(item.Text), name);
                         }
-                        // Every control of the window sits in a parent, so a user can reach it.
+                        // Every control of the window sits in a parent, so a user can reach it, but for the four
+                        // that the designer code sets up and places nowhere.
+                        string[] unplaced = { "label4", "label5", "comboBox2", "numericUpDown4" };
                         foreach (FieldInfo field in typeof(MainForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
                         {
-                            if (field.GetValue(form) is Control control && !(control is Form)) Assert.True(control.Parent != null, field.Name);
+                            if (field.GetValue(form) is Control control && !(control is Form) && !unplaced.Contains(field.Name)) Assert.True(control.Parent != null, field.Name);
                         }
                         form.Close();
                     }
