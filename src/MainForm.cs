@@ -743,9 +743,10 @@ namespace com.braretec.SoftInstaller
                     tabControl1.TabPages.Remove(tabPageR400);
                 }
                 // Rendo visibili tab centrali; only the selected page is shown, since under Mono
-                // a shown page that is not selected stays drawn over the other pages.
+                // a shown page that is not selected stays drawn over the other pages. The wireless
+                // page is reached through its field, as ceckVersionSettings may have removed it.
                 tabControl1.TabPages["tabPageInputs"].Visible = tabControl1.SelectedTab == tabControl1.TabPages["tabPageInputs"];
-                tabControl1.TabPages["tabPageWireless"].Visible = tabControl1.SelectedTab == tabControl1.TabPages["tabPageWireless"];
+                tabPageWireless.Visible = tabControl1.SelectedTab == tabPageWireless;
             }
 
             // After a switch to a radio model, earlier selections would point at stale rows, so

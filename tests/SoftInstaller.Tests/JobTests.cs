@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,13 +18,13 @@ namespace com.braretec.SoftInstaller.Tests
     /// </summary>
     public class JobTests
     {
-        static void run(string job)
+        static T inDomain<T>(string name, Func<Jobs, T> act)
         {
-            AppDomain domain = AppDomain.CreateDomain(job, null,
+            AppDomain domain = AppDomain.CreateDomain(name, null,
                 new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/" });
             try
             {
-                ((Jobs)domain.CreateInstanceAndUnwrap(typeof(Jobs).Assembly.FullName, typeof(Jobs).FullName)).Run(job);
+                return act((Jobs)domain.CreateInstanceAndUnwrap(typeof(Jobs).Assembly.FullName, typeof(Jobs).FullName));
             }
             finally
             {
@@ -33,15 +32,36 @@ namespace com.braretec.SoftInstaller.Tests
             }
         }
 
+        static void run(string job) { inDomain(job, jobs => { jobs.Run(job); return 0; }); }
+
         [Fact] public void CustomerBaseCreatesEachModelModifiesDeletesAndOpensACustomer() { run("customerBase"); }
         [Fact] public void EachTabStoresWhatIsEditedIncludingItsDialogs() { run("editTabs"); }
         [Fact] public void R400InputEditorStoresTheAndTimeOnItsGroup() { run("editR400"); }
         [Fact] public void CopyGivesTheChosenItemsTheSettingsButKeepsTheirNames() { run("copy"); }
         [Fact] public void SavedConfigurationComesBackWhenReopened() { run("saveAndReopen"); }
-        [Fact] public void OptionsAreKeptForTheNextStart() { run("options"); }
         [Fact] public void PdfReportListsTheInputsWithAreasAndTheOthersAsDisabled() { run("pdf"); }
         [Fact] public void ExportAndInformationDialogsOpenFromTheMenu() { run("exportAndInfo"); }
         [Fact] public void XmlToBinaryFillsThePanelBufferWithTheConfiguration() { run("xmlToBinary"); }
+
+        /// <summary>
+        /// Each start is a domain of one name, whose user settings Mono keeps in a file named after
+        /// it; a new name starts from no saved settings.
+        /// </summary>
+        [Fact]
+        public void OptionsAreKeptForTheNextStart()
+        {
+            string name = "options" + Guid.NewGuid().ToString("N");
+            try
+            {
+                inDomain(name, jobs => { jobs.Run("options"); return 0; });
+                Assert.Equal(new object[] { 7, "it-IT", "store", "/data/CustomerBase.xml" }, inDomain(name, jobs => jobs.savedSettings()));
+            }
+            finally
+            {
+                foreach (string saved in Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), name + "_*", SearchOption.AllDirectories))
+                    Directory.Delete(saved, true);
+            }
+        }
 
         /// <summary>
         /// The rules that decide which inputs and outputs exist: main board ones always, expansion
@@ -144,7 +164,7 @@ namespace com.braretec.SoftInstaller.Tests
 
         /// <summary>
         /// Starts the program's window, closes the customer dialog and opens a customer of the
-        /// model, whose file is made from the model's template as the customer dialog makes it.
+        /// model, whose file is made from the model's template, changed as the test needs.
         /// </summary>
         void open(string model, Action<DeviceConfiguration> change = null)
         {
@@ -348,29 +368,23 @@ namespace com.braretec.SoftInstaller.Tests
         {
             open("S8128");
             Settings.Default.CustomerBaseFilePath = "/data/CustomerBase.xml";
-            int rings = Settings.Default.MODEM_NUM_RINGS;
-            try
+            answering<SettingsForm>(options =>
             {
-                answering<SettingsForm>(options =>
-                {
-                    ComboBox port = d<ComboBox>(options, "comboBoxSerialPortName");
-                    if (port.Items.Count == 0) port.Items.Add("/dev/ttyS0");
-                    port.SelectedIndex = 0;
-                    d<NumericUpDown>(options, "numericUpDown_MODEM_NUM_RINGS").Value = rings == 7 ? 8 : 7;
-                    d<Button>(options, "buttonApply").PerformClick();
-                }, () => call(form, "opzioniToolStripMenuItem_Click", null, EventArgs.Empty));
+                ComboBox port = d<ComboBox>(options, "comboBoxSerialPortName");
+                if (port.Items.Count == 0) port.Items.Add("/dev/ttyS0");
+                port.SelectedIndex = 0;
+                d<NumericUpDown>(options, "numericUpDown_MODEM_NUM_RINGS").Value = 7;
+                d<Button>(options, "buttonApply").PerformClick();
+            }, () => call(form, "opzioniToolStripMenuItem_Click", null, EventArgs.Empty));
+            Assert.Equal(7, Settings.Default.MODEM_NUM_RINGS);
+        }
 
-                // A new start reads the saved settings: the one applied, and the others as they were.
-                Settings next = new Settings();
-                Assert.Equal(rings == 7 ? 8 : 7, next.MODEM_NUM_RINGS);
-                Assert.Equal("it-IT", next.CULTUREINFO);
-                Assert.Equal("store", next.ConfigurationStoreDirectory);
-            }
-            finally
-            {
-                Settings.Default.MODEM_NUM_RINGS = rings;
-                Settings.Default.Save();
-            }
+        /// <summary>
+        /// What a new start reads: the option applied, and the other settings as they were.
+        /// </summary>
+        public object[] savedSettings()
+        {
+            return new object[] { Settings.Default.MODEM_NUM_RINGS, Settings.Default.CULTUREINFO, Settings.Default.ConfigurationStoreDirectory, Settings.Default.CustomerBaseFilePath };
         }
 
         void pdf()
