@@ -42,6 +42,7 @@ namespace com.braretec.SoftInstaller.Tests
         [Fact] public void PdfReportListsTheInputsWithAreasAndTheOthersAsDisabled() { run("pdf"); }
         [Fact] public void ExportAndInformationDialogsOpenFromTheMenu() { run("exportAndInfo"); }
         [Fact] public void XmlToBinaryFillsThePanelBufferWithTheConfiguration() { run("xmlToBinary"); }
+        [Fact] public void ChosenLanguageIsShownAtTheNextStart() { run("language"); }
 
         /// <summary>
         /// Each start is a domain of one name, whose user settings Mono keeps in a file named after
@@ -421,6 +422,29 @@ namespace com.braretec.SoftInstaller.Tests
             }, () => call(form, "exportToolStripMenuItem_Click", null, EventArgs.Empty));
             answering<infoForm>(info => d<Button>(info, "buttonOk").PerformClick(),
                 () => call(form, "infoToolStripMenuItem_Click", null, EventArgs.Empty));
+        }
+
+        void language()
+        {
+            string cfg = File.ReadAllText(dir + "language/language_cfg.xml");
+            try
+            {
+                answering<CustomerBaseForm>(dialog => dialog.Close(), () => form = new MainForm());
+                // The menu item writes the choice and says so in a message box, closed here.
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList()) box.Close(); };
+                closer.Start();
+                c<ToolStripMenuItem>("ingleseToolStripMenuItem").PerformClick();
+                closer.Stop();
+                Assert.Equal("Ingressi", c<TabPage>("tabPageInputs").Text);
+                form.Dispose();
+                answering<CustomerBaseForm>(dialog => dialog.Close(), () => form = new MainForm());
+                Assert.Equal("Inputs", c<TabPage>("tabPageInputs").Text);
+            }
+            finally
+            {
+                File.WriteAllText(dir + "language/language_cfg.xml", cfg);
+            }
         }
 
         void xmlToBinary()
