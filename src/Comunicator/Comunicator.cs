@@ -1505,6 +1505,7 @@ namespace com.braretec.SoftInstaller.Comunicator
         /// </summary>
         public bool readVariableSections(BackgroundWorker wk, List<String> sectionNameToFetch, List<String> escluse)
         {
+            dataReadFromDevice = new ComunicatorCache();
             Monitor.Enter(serialPort);
             foreach (VariableSection vars in handshake.VariablesSections.VariableSection)
             {

@@ -83,7 +83,8 @@ namespace com.braretec.SoftInstaller.Tests
 
         /// <summary>
         /// A configuration encoded as for job 8 is accepted by the panel section by section (each
-        /// length as the panel reports it) and every section reads back as written.
+        /// length as the panel reports it) and every section reads back as written; a later read of
+        /// one section brings that section alone.
         /// </summary>
         [Fact]
         public void SectionsWrittenToThePanelReadBackEqual()
@@ -105,6 +106,11 @@ namespace com.braretec.SoftInstaller.Tests
             Assert.Contains("IN_NAMES_ID", c.dataReadFromDevice.GetKeys());
             foreach (string name in c.dataReadFromDevice.GetKeys().Where(n => n != "TIME_ID")) // the panel's clock runs
                 Assert.Equal(c.dataToWriteToDevice.getVariableByName(name), c.dataReadFromDevice.getVariableByName(name));
+
+            // a read of one section alone leaves out what an earlier read brought
+            Assert.True(c.readVariableSections(w, new List<string> { "OUTPUTS" }, new List<string>()));
+            Assert.Contains("OUT_NAMES_ID", c.dataReadFromDevice.GetKeys());
+            Assert.DoesNotContain("IN_NAMES_ID", c.dataReadFromDevice.GetKeys());
         }
 
         [Fact]
