@@ -185,7 +185,7 @@ namespace com.braretec.SoftInstaller
                         // The first MAX_INPUT bytes are per-input modes. The extra byte after them
                         // holds the tamper mode, which shares the IN_MODES_ID binding table.
                         for (int i = 0; i < deviceConfiguration.Config.MAX_INPUT; i++) deviceConfiguration.InputsConfiguration.Input[i].IN_MODES_ID = (IN_MODES_ID)Enum.Parse(typeof(IN_MODES_ID), getXmlBinding(variableName, variableData[i].ToString("X")));
-                        deviceConfiguration.Settings.TAMPER_ON_ID = (IN_MODES_ID)Enum.Parse(typeof(IN_MODES_ID), getXmlBinding(variableName, variableData[variableData.Length - 1].ToString()));
+                        deviceConfiguration.Settings.TAMPER_ON_ID = (IN_MODES_ID)Enum.Parse(typeof(IN_MODES_ID), getXmlBinding(variableName, variableData[variableData.Length - 1].ToString("X")));
                         break;
                     case "IN_FUNCTION_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_INPUT; i++) deviceConfiguration.InputsConfiguration.Input[i].IN_FUNCTION_ID = (IN_FUNCTION_ID)Enum.Parse(typeof(IN_FUNCTION_ID), getXmlBinding(variableName, variableData[i].ToString("X")));
@@ -2123,14 +2123,14 @@ namespace com.braretec.SoftInstaller
                         break;
                     case "EXPRS_ENABLES":
                         int offset=0;
-                        // On radio firmware, expander 0 is not stored. Packing starts at expr[1],
-                        // so bit i of the first byte is expander i+1, mirroring the decoder's
-                        // shift.
+                        // On radio firmware, expander 0 is not stored. Packing runs from expr[1] to
+                        // expr[MAX_EXPR], so bit i of the first byte is expander i+1, mirroring the
+                        // decoder's shift.
                         if (this.version.Radio) offset = 1;
-                        for (int j = offset ; j < deviceConfiguration.WirelessConfiguration.MAX_EXPR; j=j+8)
+                        for (int j = offset ; j < deviceConfiguration.WirelessConfiguration.MAX_EXPR + offset; j=j+8)
                         {
                             int e12 = 0;
-                            for (int i = 0; (i < 8 && (i+j) < deviceConfiguration.WirelessConfiguration.MAX_EXPR); i++)
+                            for (int i = 0; (i < 8 && (i+j) < deviceConfiguration.WirelessConfiguration.MAX_EXPR + offset); i++)
                             {
                                 if (deviceConfiguration.WirelessConfiguration.expr[j+i].EXPRS_ENABLES)
                                 {

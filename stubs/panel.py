@@ -5,7 +5,8 @@ It answers, on its end of a pseudo-terminal pair (stubs/panel.sh makes it), what
 src/Comunicator/Comunicator.cs sends:
 - the modem: 'A' (reset, or answer while ringing) -> 'O' / 'C', 'D'+number -> 'C', 'H' hangs up;
   after a login by modem with CALLBACK_ID set it asks for a callback ('O'), and after the
-  hang-up it rings ('R') until answered; SIGUSR1 makes it ring at once (the panel calls);
+  hang-up it rings ('R') until answered, and says on stderr after how many rings; SIGUSR1 makes
+  it ring at once (the panel calls); with --busy a dial gets 'L' (line busy);
 - the panel: password 'P' -> 'K' (or 'O' for the callback), a wrong one -> 'E'; the password
   is the technician password (TECNO_PSWD_ID), so a change made by the program holds at the
   next login; 'D' id -> size, 'R'/'W' packets of the current variable, 'M' page, 'S' status
@@ -20,7 +21,7 @@ move a little at each look.
 
 Settings (option or environment): --model PANEL_MODEL (S8128),
 --firmware PANEL_FIRMWARE (3.1), --password PANEL_PASSWORD (123456), --callback PANEL_CALLBACK=1,
---model-dir PANEL_MODEL_DIR (src/model).
+--busy PANEL_BUSY=1, --model-dir PANEL_MODEL_DIR (src/model).
 """
 import argparse
 import datetime
@@ -64,7 +65,7 @@ class Panel:
         self.model = args.model
         self.version_label = args.firmware
         self.version = float(args.firmware)
-        self.radio = self.model == "R400" and self.version >= 3
+        self.busy = args.busy
         root = ET.parse(os.path.join(args.model_dir, "ComunicatorData.xml")).getroot()
         self.variables = {}   # id -> (name, bindings)
         self.ids = {}
@@ -145,7 +146,7 @@ class Panel:
             "V_TELACK_ID": ceil8(mv), "V_AREAONTEL_ID": ms * ceil8(mv), "V_PSWDCLR_ID": 7,
             "V_EVTONTEL_ID": n * ceil8(mv), "V_EVTONVOX_ID": n,
             "EVENTFLAGS_ID": eventflags(self.version),
-            "EXPRS_ENABLES": ceil8(me - (1 if self.radio else 0)), "EXPRS_DEV_ENAB": 4 * me,
+            "EXPRS_ENABLES": ceil8(me), "EXPRS_DEV_ENAB": 4 * me,
             "EXPRS_DEV_INPUT": 160 * me, "EXPRS_DEV_NAMES": 544 * me, "EXPRS_DEVICES": 32 * me,
             "EXPRS_RSSI_LEV": 32 * me, "EXPRS_BATT_LEV": 32 * me,
         }
@@ -255,7 +256,9 @@ class Panel:
         if len(data) == 1 and data in b"AH":
             return self.modem(data)
         if self.state == "COMMAND":
-            if data[:1] == b"D":
+            if data[:1] == b"D" and self.busy:
+                self.reply(b"L", 1.0)                  # the line is busy
+            elif data[:1] == b"D":
                 self.state, self.dialled = "LINE", True
                 self.reply(b"C", 1.0)                  # the call goes through
             return
@@ -329,6 +332,7 @@ class Panel:
                 self.call(CALLBACK_AFTER)
         elif self.ring_at is not None:
             self.ring_at = None                        # answered: the line is up
+            print("answered after %d rings" % self.rings, file=sys.stderr, flush=True)
             self.state, self.dialled = "LINE", False
             self.reply(b"C", MODEM_DELAY)
         else:
@@ -376,6 +380,7 @@ def main():
     p.add_argument("--firmware", default=env("PANEL_FIRMWARE", "3.1"))
     p.add_argument("--password", default=env("PANEL_PASSWORD", "123456"))
     p.add_argument("--callback", action="store_true", default=env("PANEL_CALLBACK", "") not in ("", "0"))
+    p.add_argument("--busy", action="store_true", default=env("PANEL_BUSY", "") not in ("", "0"))
     p.add_argument("--model-dir", default=env("PANEL_MODEL_DIR", os.path.join(here, "..", "src", "model")))
     args = p.parse_args()
     pidfile = env("PANEL_PIDFILE")          # for stubs/panel.sh call

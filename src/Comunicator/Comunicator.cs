@@ -57,10 +57,12 @@ namespace com.braretec.SoftInstaller.Comunicator
                 // The variable model is read from model/ComunicatorData.xml next to the
                 // executable. On failure it is only logged and handshake stays null, so the
                 // section methods fail later.
-                FileStream file = new FileStream(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "/model/ComunicatorData.xml", FileMode.Open);
-                handshake = (ComunicationData.ComunicationData)serializer.Deserialize(file);
+                using (FileStream file = new FileStream(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "/model/ComunicatorData.xml", FileMode.Open))
+                {
+                    handshake = (ComunicationData.ComunicationData)serializer.Deserialize(file);
 
-                file.Close();
+                    file.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -214,7 +216,7 @@ namespace com.braretec.SoftInstaller.Comunicator
                         {
                             break;
                         }
-                    } while (numRing == Properties.Settings.Default.MODEM_NUM_RINGS);
+                    } while (numRing < Properties.Settings.Default.MODEM_NUM_RINGS);
 
                     logger.Info("Hanging up the line...");
 
@@ -401,7 +403,7 @@ namespace com.braretec.SoftInstaller.Comunicator
                     if (answer != null)
                     {
                         // Only 'C' (line up) moves on to authentication. 'L' and any other reply
-                        // fall through and return false.
+                        // fall through, hang up and return false.
                         switch (Encoding.ASCII.GetString(answer, 0, 1))
                         {
                             case "C":
@@ -482,6 +484,10 @@ namespace com.braretec.SoftInstaller.Comunicator
 
                         }
 
+                        connectionWorker.ReportProgress(0, new Object[] { CONNECTION_STATUS.CONNECTION_FAIL });
+                        hangDownModem(connectionWorker);
+                        serialPort.Close();
+                        Monitor.Exit(serialPort);
                         return false;
                     }
                     else
@@ -505,6 +511,10 @@ namespace com.braretec.SoftInstaller.Comunicator
                 }
 
                 logger.Error("Error during line hang up: unknow data received waiting for done packet as acknoledge of hang up");
+                connectionWorker.ReportProgress(0, new Object[] { CONNECTION_STATUS.CONNECTION_FAIL });
+                hangDownModem(connectionWorker);
+                serialPort.Close();
+                Monitor.Exit(serialPort);
             }
             catch (Exception ex)
             {
@@ -554,12 +564,11 @@ namespace com.braretec.SoftInstaller.Comunicator
                             string modelLabel = getModelLabel();
                             string versionLabel = getVersionLabel();
 
-                            if (modelLabel != null)
+                            if (modelLabel != null && versionLabel != null)
                             {
                                 logger.Debug("Keep alive done");
-                                // Substring(1) drops the first character of each label.
-                                // versionLabel is not checked for null, so a missing version reply
-                                // here ends up in the outer catch handlers.
+                                // Substring(1) drops the first character of each label. A missing
+                                // model or version reply is a lost link.
                                 connectionWorker.ReportProgress(0, new Object[] { CONNECTION_STATUS.CONNECTION_ON, modelLabel.Substring(1), versionLabel.Substring(1) });
                                 Monitor.Exit(serialPort);
                             }
@@ -704,8 +713,12 @@ namespace com.braretec.SoftInstaller.Comunicator
                 logger.Fatal("", ex);
 
                 // Any failure here, including one raised before the lock was taken, is reported as
-                // a lost connection. The lock is not released on this path.
+                // a lost connection. The port is closed and the lock released if this thread holds it.
                 connectionWorker.ReportProgress(0, new Object[] { CONNECTION_STATUS.CONNECTION_LOST });
+                if (serialPort != null && serialPort.IsOpen)
+                    serialPort.Close();
+                if (serialPort != null && Monitor.IsEntered(serialPort))
+                    Monitor.Exit(serialPort);
                 return false;
             }
 
@@ -765,7 +778,7 @@ namespace com.braretec.SoftInstaller.Comunicator
 
         /// <summary>
         /// This moves the device to the given 2048-byte page of the current variable. An 'O' reply
-        /// is success, any other valid reply throws, and no reply or a bad reply returns silently.
+        /// is success, and any other reply, no reply or a bad reply throws.
         /// </summary>
         private void changePacketOffset(int offset)
         {
@@ -789,8 +802,8 @@ namespace com.braretec.SoftInstaller.Comunicator
                     //success
                     return;
                 }
-                throw new Exception("Change offset not completed");
             }
+            throw new Exception("Change offset not completed");
         }
 
         /// <summary>
@@ -1287,7 +1300,6 @@ namespace com.braretec.SoftInstaller.Comunicator
 
                 if (!serialPort.IsOpen)
                 {
-                    Monitor.Exit(serialPort);
                     throw new Exception("Serial port closed");
                 }
 
@@ -1507,53 +1519,62 @@ namespace com.braretec.SoftInstaller.Comunicator
         {
             dataReadFromDevice = new ComunicatorCache();
             Monitor.Enter(serialPort);
-            foreach (VariableSection vars in handshake.VariablesSections.VariableSection)
+            try
             {
-
-                if (sectionNameToFetch.Contains(vars.name))
+                foreach (VariableSection vars in handshake.VariablesSections.VariableSection)
                 {
-                    wk.ReportProgress(0, new Object[] { READ_WRITE_PROGRESS.START_VARIABLE_GROUP, vars.name, vars.Variable.Length });
 
-                    foreach (Variable var in vars.Variable)
+                    if (sectionNameToFetch.Contains(vars.name))
                     {
-                        
-                        if (!escluse.Contains(var.name))
+                        wk.ReportProgress(0, new Object[] { READ_WRITE_PROGRESS.START_VARIABLE_GROUP, vars.name, vars.Variable.Length });
+
+                        foreach (Variable var in vars.Variable)
                         {
-                            byte[] read = null;
-
-                            // Characters 2 and 3 of the variable code are parsed as a hex byte and
-                            // used as the panel's variable id.
-                            read = readVariable(byte.Parse(var.code.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), var.name, wk);
-
-
-                            if (read != null)
+                        
+                            if (!escluse.Contains(var.name))
                             {
-                                dataReadFromDevice.setVariableByName(var.name, read);
-                            }
+                                byte[] read = null;
 
-                            if (read == null)
-                            {
-                                //error occoured while reading variable
+                                // Characters 2 and 3 of the variable code are parsed as a hex byte and
+                                // used as the panel's variable id.
+                                read = readVariable(byte.Parse(var.code.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), var.name, wk);
 
-                                //stop received data event handler
-                                serialPort.DataReceived -= new SerialDataReceivedEventHandler(serialPort_DataReceived);
 
-                                Monitor.Exit(serialPort);
-                                return false;
-                            }
-                            else if (wk.CancellationPending)
-                            {
-                                //stop received data event handler
-                                serialPort.DataReceived -= new SerialDataReceivedEventHandler(serialPort_DataReceived);
-                                Monitor.Exit(serialPort);
-                                return true;
+                                if (read != null)
+                                {
+                                    dataReadFromDevice.setVariableByName(var.name, read);
+                                }
+
+                                if (read == null)
+                                {
+                                    //error occoured while reading variable
+
+                                    //stop received data event handler
+                                    serialPort.DataReceived -= new SerialDataReceivedEventHandler(serialPort_DataReceived);
+
+                                    Monitor.Exit(serialPort);
+                                    return false;
+                                }
+                                else if (wk.CancellationPending)
+                                {
+                                    //stop received data event handler
+                                    serialPort.DataReceived -= new SerialDataReceivedEventHandler(serialPort_DataReceived);
+                                    Monitor.Exit(serialPort);
+                                    return true;
+                                }
                             }
                         }
                     }
                 }
+                Monitor.Exit(serialPort);
+                return true;
             }
-            Monitor.Exit(serialPort);
-            return true;
+            catch
+            {
+                // an error of the port or of the panel ends the transfer: the lock is released
+                Monitor.Exit(serialPort);
+                throw;
+            }
         }
 
 
@@ -1612,43 +1633,52 @@ namespace com.braretec.SoftInstaller.Comunicator
         {
             bool ret = true;
             Monitor.Enter(serialPort);
-            foreach (VariableSection vars in handshake.VariablesSections.VariableSection)
+            try
             {
-                if (sectionNameToFetch.Contains(vars.name))
+                foreach (VariableSection vars in handshake.VariablesSections.VariableSection)
                 {
-                    wk.ReportProgress(0, new Object[] { READ_WRITE_PROGRESS.START_VARIABLE_GROUP, vars.name, vars.Variable.Length });
-
-                    foreach (Variable var in vars.Variable)
+                    if (sectionNameToFetch.Contains(vars.name))
                     {
-                        if (!escluse.Contains(var.name))
+                        wk.ReportProgress(0, new Object[] { READ_WRITE_PROGRESS.START_VARIABLE_GROUP, vars.name, vars.Variable.Length });
+
+                        foreach (Variable var in vars.Variable)
                         {
-                            if (dataToWriteToDevice.getVariableByName(var.name) != null)
+                            if (!escluse.Contains(var.name))
                             {
-                                ret = writeVariable(byte.Parse(var.code.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), dataToWriteToDevice.getVariableByName(var.name), var.name, wk);
-                                if (!ret)
+                                if (dataToWriteToDevice.getVariableByName(var.name) != null)
+                                {
+                                    ret = writeVariable(byte.Parse(var.code.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), dataToWriteToDevice.getVariableByName(var.name), var.name, wk);
+                                    if (!ret)
+                                    {
+                                        serialPort.DataReceived -= new SerialDataReceivedEventHandler(serialPort_DataReceived);
+                                        Monitor.Exit(serialPort);
+                                        return false;
+                                    }
+                                }
+                                else
+                                {
+                                    MainForm.logger.Fatal("[]--- NO VALUE for: " + var.name);
+                                }
+
+                                if (wk.CancellationPending)
                                 {
                                     serialPort.DataReceived -= new SerialDataReceivedEventHandler(serialPort_DataReceived);
                                     Monitor.Exit(serialPort);
-                                    return false;
+                                    return true;
                                 }
-                            }
-                            else
-                            {
-                                MainForm.logger.Fatal("[]--- NO VALUE for: " + var.name);
-                            }
-
-                            if (wk.CancellationPending)
-                            {
-                                serialPort.DataReceived -= new SerialDataReceivedEventHandler(serialPort_DataReceived);
-                                Monitor.Exit(serialPort);
-                                return true;
                             }
                         }
                     }
                 }
+                Monitor.Exit(serialPort);
+                return true;
             }
-            Monitor.Exit(serialPort);
-            return true;
+            catch
+            {
+                // an error of the port or of the panel ends the transfer: the lock is released
+                Monitor.Exit(serialPort);
+                throw;
+            }
         }
 
         /*

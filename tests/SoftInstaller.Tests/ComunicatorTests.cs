@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Reflection;
+using System.Threading;
 using Xunit;
 
 namespace com.braretec.SoftInstaller.Tests
@@ -47,6 +50,40 @@ namespace com.braretec.SoftInstaller.Tests
 
             Assert.Subset(new HashSet<string>(sections), new HashSet<string> { "SETTINGS", "INPUTS", "OUTPUTS", "USERS", "PROGRAMS",
                 "TIMERS", "DEVICES", "MODEM", "VOCAL", "EVENTS", "DATETIME", "EXPRS" });
+        }
+
+        /// <summary>
+        /// A cable connection to a port that is not there, and a read of a section on a port that
+        /// is not open, fail and leave the port's lock free for the next operation.
+        /// </summary>
+        [Fact]
+        public void FailedConnectionOrTransferLeavesThePortFree()
+        {
+            Comunicator.Comunicator c = new Comunicator.Comunicator();
+            c.initializeSerialPort("/nonexistent/ttyS9");
+            object serialPort = typeof(Comunicator.Comunicator).GetField("serialPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+            BackgroundWorker w = new BackgroundWorker { WorkerReportsProgress = true };
+            Func<Action, bool> freeAfter = act =>
+            {
+                Thread worker = new Thread(() => act());
+                worker.Start();
+                worker.Join();
+                if (!Monitor.TryEnter(serialPort)) return false;
+                Monitor.Exit(serialPort);
+                return true;
+            };
+
+            bool connected = true;
+            Assert.True(freeAfter(() => connected = c.connectBySerialPort(w, "123456")));
+            Assert.False(connected);
+
+            Exception error = null;
+            Assert.True(freeAfter(() =>
+            {
+                try { c.readVariableSections(w, new List<string> { "OUTPUTS" }, new List<string>()); }
+                catch (Exception e) { error = e; }
+            }));
+            Assert.IsType<InvalidOperationException>(error);
         }
     }
 }

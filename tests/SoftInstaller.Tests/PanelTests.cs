@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Xml.Serialization;
@@ -56,6 +57,17 @@ namespace com.braretec.SoftInstaller.Tests
             connection.RunWorkerAsync();
             for (int i = 0; i < 600 && !connectionEnded && !has(CONNECTION_STATUS.CONNECTION_ON); i++) Thread.Sleep(100);
             return has(CONNECTION_STATUS.CONNECTION_ON);
+        }
+
+        /// <summary>
+        /// Whether the serial port's lock is free for another thread, as the next operation needs.
+        /// </summary>
+        bool portIsFree()
+        {
+            object serialPort = typeof(Comunicator.Comunicator).GetField("serialPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+            if (!Monitor.TryEnter(serialPort)) return false;
+            Monitor.Exit(serialPort);
+            return true;
         }
 
         public void Dispose()
@@ -161,7 +173,8 @@ namespace com.braretec.SoftInstaller.Tests
 
         /// <summary>
         /// By modem: reset, dial, login; the panel asks for a callback, hangs up, rings, and the
-        /// program answers and logs in again. A disconnect hangs the line up.
+        /// program answers after the rings of the options and logs in again. A disconnect hangs the
+        /// line up.
         /// </summary>
         [Fact]
         public void ModemLoginWithCallback()
@@ -171,12 +184,37 @@ namespace com.braretec.SoftInstaller.Tests
             Assert.True(connect(k => c.connectByModem(k, "123456", "0123456")));
             Assert.True(has(CONNECTION_STATUS.DIALING));
             Assert.True(has(CONNECTION_STATUS.CALLBACK_REQUEST));
+            Assert.Equal("answered after " + Properties.Settings.Default.MODEM_NUM_RINGS + " rings", panel.StandardError.ReadLine());
 
             lock (statuses) statuses.Clear();
             connection.CancelAsync();
             for (int i = 0; i < 100 && !connectionEnded; i++) Thread.Sleep(100);
             Assert.True(has(CONNECTION_STATUS.DISCONNECTED));
             Assert.True(has(CONNECTION_STATUS.HANGING_DOWN));
+        }
+
+        /// <summary>
+        /// A busy line, or a panel that calls while the modem is reset, fails the connection, which
+        /// hangs up and leaves the port free.
+        /// </summary>
+        [Fact]
+        public void FailedModemConnectionHangsUpAndFreesThePort()
+        {
+            start("--model TVCC --firmware 2.0 --busy");
+
+            Assert.False(connect(k => c.connectByModem(k, "123456", "0123456")));
+            Assert.True(has(CONNECTION_STATUS.CONNECTION_FAIL));
+            Assert.True(has(CONNECTION_STATUS.HANGING_DOWN));
+            Assert.True(portIsFree());
+
+            lock (statuses) statuses.Clear();
+            ProcessStartInfo call = new ProcessStartInfo("/bin/sh", panel.StartInfo.Arguments.Split(' ')[0] + " call");
+            call.UseShellExecute = false;
+            call.EnvironmentVariables["PANEL_LINK"] = port;
+            Process.Start(call).WaitForExit();
+            Assert.False(connect(k => c.connectByModem(k, "123456", "0123456")));
+            Assert.True(has(CONNECTION_STATUS.CONNECTION_FAIL));
+            Assert.True(portIsFree());
         }
     }
 }

@@ -58,6 +58,16 @@ namespace com.braretec.SoftInstaller.Tests
 
             Assert.Empty(translator.errorList);
             Assert.Equal(xml(conf), xml(back));
+
+            // On radio firmware expander 0 is not sent, and the last expander is.
+            translator.version.SerVersion3Radio();
+            conf = template("R400");
+            conf.WirelessConfiguration.expr[conf.WirelessConfiguration.MAX_EXPR].EXPRS_ENABLES = true;
+            cache = new ComunicatorCache();
+            translator.XmlToBynaryData(conf, cache);
+            back = template("R400");
+            translator.BynaryToXmlData(cache, back);
+            Assert.Equal(xml(conf), xml(back));
         }
 
         /// <summary>
