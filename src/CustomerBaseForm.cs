@@ -234,7 +234,7 @@ namespace com.braretec.SoftInstaller
             // Is there the customer base file? If not show an error
             if (!File.Exists(this.customerBaseFilePath))
             {
-                // Only a message; the constructor still goes on to load the file below.
+                // Only a message; loading below then starts from an empty customer base.
                 MessageBox.Show(mainForm.rm.GetString("CUST_UNABLE_TO_FIND_CUSTBASE_FILE", mainForm.culture), mainForm.rm.GetString("MSGBOX_ERROR_CAPTION", mainForm.culture), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -303,7 +303,14 @@ namespace com.braretec.SoftInstaller
             FileStream fs = null;
 
             // Exceptions from opening or parsing reach the caller; finally only makes sure the
-            // stream is closed. customerBase keeps its previous value if deserializing fails.
+            // stream is closed. customerBase keeps its previous value if deserializing fails. A
+            // missing file gives an empty customer base, which the first save writes.
+            if (!File.Exists(this.customerBaseFilePath))
+            {
+                this.customerBase = new CustomerBase();
+                this.customerBase.Customer = new Customer[0];
+                return;
+            }
             try
             {
                 // Open a XML serializer to load configuration from an XML file

@@ -135,8 +135,9 @@ namespace com.braretec.SoftInstaller {
         public void progressVariable(string variableName, int progressBytes)
         {
             label1.Text = mainForm.rm.GetString("PROGRESS_WND_TRANSFER_PROGRESS_MSG", mainForm.culture) + " " + progressBytes + " / " + this.totalCurrent + " bytes...";
-            // Rounded up to a whole percent: 150 of 400 bytes gives 37.5, shown as 38.
-            progressBar1.Value = (int)Math.Ceiling((double)progressBytes / (double)this.totalCurrent * 100);
+            // Rounded up to a whole percent: 150 of 400 bytes gives 37.5, shown as 38. An item of
+            // no bytes is complete.
+            progressBar1.Value = this.totalCurrent == 0 ? 100 : (int)Math.Ceiling((double)progressBytes / (double)this.totalCurrent * 100);
             // Forces an immediate repaint so the bar moves while events keep arriving.
             progressBar1.Update();
 

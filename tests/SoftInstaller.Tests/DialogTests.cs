@@ -67,6 +67,15 @@ namespace com.braretec.SoftInstaller.Tests
 
             infoForm info = new infoForm();
             Assert.Equal(DialogResult.OK, showDialog(info, () => click(info, "buttonOk")));
+
+            // Transfer window: a section of one item of no bytes is shown as complete.
+            mainForm.comunicator = new Comunicator.Comunicator();
+            mainForm.configuration = configuration;
+            ProgressWindow progress = new ProgressWindow(mainForm, "WRITE");
+            progress.startVariableSection("SETTINGS", 1);
+            progress.startVariable("DEVICELOGO_ID", 0);
+            progress.progressVariable("DEVICELOGO_ID", 0);
+            Assert.Equal(100, ((ProgressBar)progress.Controls.Find("progressBar1", true).Single()).Value);
         }
 
         [Fact]

@@ -35,6 +35,7 @@ namespace com.braretec.SoftInstaller.Tests
         static void run(string job) { inDomain(job, jobs => { jobs.Run(job); return 0; }); }
 
         [Fact] public void CustomerBaseCreatesEachModelModifiesDeletesAndOpensACustomer() { run("customerBase"); }
+        [Fact] public void MissingCustomerBaseIsSaidAndStartsEmpty() { run("customerBaseMissing"); }
         [Fact] public void EachTabStoresWhatIsEditedIncludingItsDialogs() { run("editTabs"); }
         [Fact] public void R400InputEditorStoresTheAndTimeOnItsGroup() { run("editR400"); }
         [Fact] public void CopyGivesTheChosenItemsTheSettingsButKeepsTheirNames() { run("copy"); }
@@ -222,6 +223,35 @@ namespace com.braretec.SoftInstaller.Tests
             Assert.Equal("S840", form.configuration.MODEL_ID);
             Assert.Equal("Mario Rossi", form.currentCustomer.Name);
             Assert.True(c<TabControl>("tabControl1").Enabled);
+        }
+
+        void customerBaseMissing()
+        {
+            File.Delete(dir + "data/JobTests.xml");
+            // the message that says so is closed at once
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Assembly != typeof(MainForm).Assembly).ToList()) box.Close(); };
+            closer.Start();
+            try
+            {
+                answering<CustomerBaseForm>(dialog =>
+                {
+                    Assert.Empty(d<ListView>(dialog, "listViewCustomerBase").Items);
+                    answering<NewCustomerForm>(customer =>
+                    {
+                        d<TextBox>(customer, "textBoxCustomerName").Text = "Mario Rossi";
+                        d<TextBox>(customer, "textBoxPassword").Text = "1234";
+                        d<Button>(customer, "buttonCreateModify").PerformClick();
+                    }, () => call(dialog, "buttonCreateNewCustomer_Click", null, EventArgs.Empty));
+                    dialog.Close();
+                }, () => form = new MainForm());
+                Assert.Contains("Mario Rossi", File.ReadAllText(dir + "data/JobTests.xml"));
+            }
+            finally
+            {
+                closer.Stop();
+                File.Delete(storeFile(1));
+            }
         }
 
         void editTabs()
