@@ -343,12 +343,10 @@ public partial class MainForm : System.Windows.Forms.Form
 	{
 		try
 		{
-			for (int i = 0; i < listView_V_EVTONTEL_ID.Items.Count; i++)
+			for (int i = 0; i < listView_V_EVSMSTEL_ID.Items.Count; i++)
 			{
-				// The loop bound and the phone index come from the vocal list, not the SMS list;
-				// both are built by the same area test, so they hold the same rows in the same
-				// order.
-				int index = int.Parse(listView_V_EVTONTEL_ID.Items[i].SubItems[1].Text);
+				// The loop bound and the phone index come from the SMS list itself.
+				int index = int.Parse(listView_V_EVSMSTEL_ID.Items[i].SubItems[1].Text);
 				listView_V_EVSMSTEL_ID.Items[i].Checked = configuration.SMSConfiguration.V_EVTONTEL_IDs.V_EVTONTEL_ID[eventIndex].Phone[index];
 			}
 		}
@@ -704,6 +702,7 @@ public partial class MainForm : System.Windows.Forms.Form
 			brush = System.Drawing.Brushes.Black;
 		}
 		e.Graphics.DrawString(((KeyValueItem)((System.Windows.Forms.ListBox)sender).Items[e.Index]).displayName, font, brush, e.Bounds, System.Drawing.StringFormat.GenericDefault);
+		font.Dispose();
 		e.DrawFocusRectangle();
 	}
 
@@ -734,6 +733,7 @@ public partial class MainForm : System.Windows.Forms.Form
 			}
 			e.DrawBackground();
 			e.Graphics.DrawString((string)((System.Windows.Forms.ComboBox)sender).Items[e.Index], font, brush, e.Bounds, System.Drawing.StringFormat.GenericDefault);
+			font.Dispose();
 			e.DrawFocusRectangle();
 		}
 	}
@@ -759,6 +759,7 @@ public partial class MainForm : System.Windows.Forms.Form
 			}
 			e.DrawBackground();
 			e.Graphics.DrawString((string)((System.Windows.Forms.ComboBox)sender).Items[e.Index], font, brush, e.Bounds, System.Drawing.StringFormat.GenericDefault);
+			font.Dispose();
 			e.DrawFocusRectangle();
 		}
 	}

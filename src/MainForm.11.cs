@@ -54,6 +54,7 @@ namespace com.braretec.SoftInstaller
 			    e.DrawBackground();
 			    e.Graphics.DrawString((String) (((ComboBox) sender).Items[e.Index]),
 			                          myFont, myBrush, e.Bounds, StringFormat.GenericDefault);
+			    myFont.Dispose();
 
 			    // If the ListBox has focus, draw the focus rectangle 
 			    e.DrawFocusRectangle();
@@ -64,8 +65,10 @@ namespace com.braretec.SoftInstaller
 		void waitcallbackToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// The serial port check runs before connectedToDevice is tested, so a second
-			// connection is refused while one is active.
-			checkSerialPortExists();
+			// connection is refused while one is active; without the port there is no wait.
+			if(!checkSerialPortExists()){
+				return;
+			}
 			if(connectedToDevice == true ){
 				MessageBox.Show(rm.GetString("CONNECTION_ALREADY_ACTIVE",culture),"",MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}else{
@@ -132,6 +135,7 @@ namespace com.braretec.SoftInstaller
 
 			e.DrawBackground();
 			e.Graphics.DrawString((String) (((ComboBox) sender).Items[e.Index]), myFont, myBrush, e.Bounds, StringFormat.GenericDefault);
+			myFont.Dispose();
 
 			// If the ListBox has focus, draw the focus rectangle 
 			e.DrawFocusRectangle();
@@ -172,6 +176,7 @@ namespace com.braretec.SoftInstaller
 
 			e.DrawBackground();
 			e.Graphics.DrawString((String) (((ComboBox) sender).Items[e.Index]), myFont, myBrush, e.Bounds, StringFormat.GenericDefault);
+			myFont.Dispose();
 
 			// If the ListBox has focus, draw the focus rectangle 
 			e.DrawFocusRectangle();
@@ -215,6 +220,7 @@ namespace com.braretec.SoftInstaller
 
 			e.DrawBackground();
 			e.Graphics.DrawString((String)(((KeyValueItem)(((ComboBox) sender).Items[e.Index])).displayName), myFont, myBrush, e.Bounds, StringFormat.GenericDefault);
+			myFont.Dispose();
 
 			// If the ListBox has focus, draw the focus rectangle 
 			e.DrawFocusRectangle();
@@ -252,6 +258,7 @@ namespace com.braretec.SoftInstaller
 
 			e.DrawBackground();
 			e.Graphics.DrawString((String) (((ComboBox) sender).Items[e.Index]), myFont, myBrush, e.Bounds, StringFormat.GenericDefault);
+			myFont.Dispose();
 
 			// If the ListBox has focus, draw the focus rectangle 
 			e.DrawFocusRectangle();
@@ -322,8 +329,8 @@ namespace com.braretec.SoftInstaller
 			
 			//se la configurazione è R400, nasconde le opzioni di configurazione degli ingressi
 			if(translator.version.Radio==true){
-				tabControl1.TabPages["tabPageInputs"].Hide();
-				tabControl1.TabPages["tabPageWireless"].Hide();
+				tabControl1.TabPages.Remove(tabPageInputs);
+				tabControl1.TabPages.Remove(tabPageWireless);
 			}
 			
 			

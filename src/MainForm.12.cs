@@ -727,7 +727,7 @@ namespace com.braretec.SoftInstaller
 			foreach (TreeNode tn in treeNode.Nodes)
 			{
 				System.Type tipo = tn.Tag.GetType();
-				if (tn.Parent.IsExpanded == true && tipo.FullName == "deviceW")
+				if (tn.Parent.IsExpanded == true && tipo.Name == "deviceW")
 				{
 					listaNodiAperti.Add(((deviceW)tn.Tag).Nome);
 				}

@@ -703,10 +703,10 @@ namespace com.braretec.SoftInstaller {
    
             for (int j = 0; j < this.configuration.WirelessConfiguration.MAX_EXPR; j++) {
                 for (int k = 0; k < this.configuration.WirelessConfiguration.MAX_DISP; k++) {
-                    // The device being unchecked already has EXPRS_DEV_ENAB set to false, yet its
-                    // index is skipped here as well, so its own bindings never count as a reason
-                    // to keep the input.
-                    if (currentDisp != -1 && currentDisp == k) {
+                    // The device being unchecked already has EXPRS_DEV_ENAB set to false, and it is
+                    // skipped here as well, in its own expander only, so its own bindings never
+                    // count as a reason to keep the input.
+                    if (currentDisp != -1 && currentDisp == k && j == this.ckEXPRS.SelectedIndex) {
                         continue;
                     }
                     if (this.configuration.WirelessConfiguration.expr[j].disp[k].EXPRS_DEV_ENAB) {

@@ -276,7 +276,7 @@ namespace com.braretec.SoftInstaller {
 
                     comboBox_RKEY_PROG_ID_Areas.Items.Clear();
                     foreach (AREA element in configuration.Areas.Area) {
-                        comboBox_RKEY_PROG_ID_Areas.Items.Add(rm.GetString("SYSTEM") + " " + element.number);
+                        comboBox_RKEY_PROG_ID_Areas.Items.Add(rm.GetString("SYSTEM", culture) + " " + element.number);
                     }
 
                     BindingList<KeyValueItem> baudrateItem = new BindingList<KeyValueItem>();
@@ -314,7 +314,7 @@ namespace com.braretec.SoftInstaller {
                 //KEYB_SYS_ID
                 BindingList<KeyValueItem> keybAreaItem = new BindingList<KeyValueItem>();
                 foreach (AREA _area in configuration.Areas.Area) {
-                    keybAreaItem.Add(new KeyValueItem(rm.GetString("SYSTEM") + " " + _area.number, _area.number));
+                    keybAreaItem.Add(new KeyValueItem(rm.GetString("SYSTEM", culture) + " " + _area.number, _area.number));
                 }
 
                 checkedListBox_KEYB_SYS_ID.DataSource = keybAreaItem;
@@ -360,7 +360,7 @@ namespace com.braretec.SoftInstaller {
         private void loadConfigurationPrograms() {
 			comboBoxAreas.Items.Clear();
             for (int i = 1; i <= configuration.Config.MAX_SYSTEMS; i++) {
-                comboBoxAreas.Items.Add(rm.GetString("SYSTEM") + " " + i);
+                comboBoxAreas.Items.Add(rm.GetString("SYSTEM", culture) + " " + i);
 			}
             comboBoxAreas.SelectedIndex = 0;
 		}

@@ -306,16 +306,19 @@ namespace com.braretec.SoftInstaller
 				bindingList.Add(new KeyValueItem(rm.GetString("OUT_FUNCT_ID." + function, culture), function));
 count++;
 			}
+			// As for the inputs, refresh keeps the rebinding from being stored as a user edit.
+			refresh = true;
 			comboBox_OUT_FUNCT_ID.DataSource = bindingList;
 				comboBox_OUT_FUNCT_ID.DisplayMember = "displayName";
 				comboBox_OUT_FUNCT_ID.ValueMember = "value";
 				
 				// After rebinding, the first entry is selected. Index 0 is taken to mean nothing
-				// was restored, and output 1's function is applied then.
-				if (comboBox_OUT_FUNCT_ID.SelectedIndex == 0)
+				// was restored, and the selected output's function is applied then.
+				if (comboBox_OUT_FUNCT_ID.SelectedIndex == 0 && listBoxOutputs.SelectedValue != null)
 				{
-					comboBox_OUT_FUNCT_ID.SelectedValue = configuration.OutputsConfiguration.Output[0].OUT_FUNCT_ID;
+					comboBox_OUT_FUNCT_ID.SelectedValue = configuration.OutputsConfiguration.Output[(int)listBoxOutputs.SelectedValue - 1].OUT_FUNCT_ID;
 				}
+			refresh = false;
 		}
 
 		private void loadConfigurationInputs()
@@ -738,15 +741,15 @@ count++;
 
 
 				// All editors share one enabled state, which comes from whether any area is
-				// checked.
+				// checked; the AND time also needs an AND group.
 				comboBox_IN_MODES_ID.Enabled = enabled;
 				comboBox_IN_FUNCTION_ID.Enabled = enabled;
 				textBox_IN_NAMES_ID.Enabled = enabled;
 				checkBox_REMOTE_EXC_ID.Enabled = enabled;
 				checkBox_REMOTE_AUTOX_ID.Enabled = enabled;
 				comboBox_IN_TIED_ID.Enabled = enabled;
-				numericUpDown_IN_ANDTIME_ID_minutes.Enabled = enabled;
-				numericUpDown_IN_ANDTIME_ID_seconds.Enabled = enabled;
+				numericUpDown_IN_ANDTIME_ID_minutes.Enabled = enabled && configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_IDSpecified;
+				numericUpDown_IN_ANDTIME_ID_seconds.Enabled = enabled && configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_IDSpecified;
 
 				// imposto dei contratti su combo di funzione input per rispettare vincoli di M400 difficili da inserire nel xml.
 				comboBox_IN_FUNCTION_ID_Constraints(enabled);

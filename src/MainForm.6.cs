@@ -317,6 +317,7 @@ namespace com.braretec.SoftInstaller
             }
 
             e.Graphics.DrawString(((KeyValueItem)((ListBox)sender).Items[e.Index]).displayName, myFont, myBrush, e.Bounds, StringFormat.GenericDefault);
+            myFont.Dispose();
             e.DrawFocusRectangle();
         }
 
@@ -636,6 +637,7 @@ namespace com.braretec.SoftInstaller
             }
 
             e.Graphics.DrawString(((KeyValueItem)((ListBox)sender).Items[e.Index]).displayName, myFont, myBrush, e.Bounds, StringFormat.GenericDefault);
+            myFont.Dispose();
             e.DrawFocusRectangle();
         }
 
@@ -712,6 +714,7 @@ namespace com.braretec.SoftInstaller
             }
 
             e.Graphics.DrawString(((KeyValueItem)((ListBox)sender).Items[e.Index]).displayName, myFont, myBrush, e.Bounds, StringFormat.GenericDefault);
+            myFont.Dispose();
             e.DrawFocusRectangle();
         }
 

@@ -424,7 +424,9 @@ namespace com.braretec.SoftInstaller
        
         private void comboBoxUserTimerNum_SelectedIndexChanged(object sender, EventArgs e)
         {
-            load_U_TIMERS_ID_DataGRidView(comboBoxTimerAreas.SelectedIndex + 1, comboBoxUserTimerNum.SelectedIndex + 1);
+            // As for the areas combo, nothing is loaded while no area is selected.
+            if (!refresh && comboBoxTimerAreas.SelectedIndex != -1)
+                load_U_TIMERS_ID_DataGRidView(comboBoxTimerAreas.SelectedIndex + 1, comboBoxUserTimerNum.SelectedIndex + 1);
         }
 
         /// <summary>
@@ -689,6 +691,10 @@ namespace com.braretec.SoftInstaller
                     Icon iconBlue = new System.Drawing.Icon(Properties.Resources.IconBlue, new Size(16, 16));
                     imgList.Images.Add(iconWhite);
                     imgList.Images.Add(iconBlue);
+                    iconWhite.Dispose();
+                    iconBlue.Dispose();
+                    // The views share one image list; the one of the last poll is released below.
+                    ImageList oldImgList = listaDei1000ListView[0].SmallImageList;
 
                     int i_lsts = 0;
                     foreach (ListView lsts in listaDei1000ListView)
@@ -706,6 +712,8 @@ namespace com.braretec.SoftInstaller
                         lsts.SmallImageList = imgList;
                         i_lsts++;
                     }
+                    if (oldImgList != null)
+                        oldImgList.Dispose();
 
                     for (int i = 0; i < configuration.Config.MAX_SYSTEMS; i++)
                     {
@@ -799,8 +807,14 @@ namespace com.braretec.SoftInstaller
                     Icon iconBlue = new System.Drawing.Icon(Properties.Resources.IconBlue, new Size(16, 16));
                     imgList.Images.Add(iconWhite);
                     imgList.Images.Add(iconBlue);
+                    iconWhite.Dispose();
+                    iconBlue.Dispose();
 
+                    // The image list of the last poll is released once the new one is set.
+                    ImageList oldImgList = listViewOutputsStatus.SmallImageList;
                     listViewOutputsStatus.SmallImageList = imgList;
+                    if (oldImgList != null)
+                        oldImgList.Dispose();
 
                     listViewOutputsStatus.Columns.Add("", 20, HorizontalAlignment.Center);
                     listViewOutputsStatus.Columns.Add("", 150, HorizontalAlignment.Center);

@@ -43,9 +43,9 @@ namespace com.braretec.SoftInstaller
                 status3 = status["ZONES_TAMPER"];
                 if ((status1 != null) && (status2 != null) && (status3 != null))
                 {
-                    if (status1.Length >= (int)Math.Ceiling((double)(configuration.Config.MAX_INPUT / 8)) &&
-                         status2.Length >= (int)Math.Ceiling((double)(configuration.Config.MAX_INPUT / 8)) &&
-                         status3.Length >= (int)Math.Ceiling((double)(configuration.Config.MAX_INPUT / 8)))
+                    if (status1.Length >= (int)Math.Ceiling((double)configuration.Config.MAX_INPUT / 8) &&
+                         status2.Length >= (int)Math.Ceiling((double)configuration.Config.MAX_INPUT / 8) &&
+                         status3.Length >= (int)Math.Ceiling((double)configuration.Config.MAX_INPUT / 8))
                     {
                         // Items and columns are cleared first so that each status update rebuilds
                         // the lists instead of appending to them.
@@ -77,10 +77,18 @@ namespace com.braretec.SoftInstaller
                         iList.Images.Add(icon1);
                         iList.Images.Add(icon2);
                         iList.Images.Add(icon3);
+                        icon1.Dispose();
+                        icon2.Dispose();
+                        icon3.Dispose();
+                        // The four lists share one image list; the one of the last update is
+                        // released once the new one is set.
+                        ImageList oldIList = this.listViewInputsStatus.SmallImageList;
                         this.listViewInputsStatus.SmallImageList = iList;
                         this.listViewInputsStatus2.SmallImageList = iList;
                         this.listViewInputsStatus3.SmallImageList = iList;
                         this.listViewInputsStatus4.SmallImageList = iList;
+                        if (oldIList != null)
+                            oldIList.Dispose();
 
                         for (int i = 0; i < configuration.Config.MAX_INPUT; i++)
                         {

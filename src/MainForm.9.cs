@@ -271,7 +271,7 @@ namespace com.braretec.SoftInstaller
                 // 170-pixel column.
                 this.listView_V_EVTONTEL_ID.Columns[0].Width = this.listView_V_EVTONTEL_ID.Width - 30;
                 this.listView_V_EVTONTEL_ID.Columns[0].Text = rm.GetString("VOCALPHONE", culture);
-                this.listView_V_EVSMSTEL_ID.Columns[0].Width = this.listView_V_EVTONTEL_ID.Width - 30;
+                this.listView_V_EVSMSTEL_ID.Columns[0].Width = this.listView_V_EVSMSTEL_ID.Width - 30;
                 this.listView_V_EVSMSTEL_ID.Columns[0].Text = rm.GetString("VOCALPHONE", culture);
                 // Vocal-SMS
                 // vocalsynthSMS config
@@ -350,11 +350,10 @@ namespace com.braretec.SoftInstaller
 
             private void connectByModemToolStripMenuItem_Click(object sender, EventArgs e)
             {
-                this.checkSerialPortExists();
-
-                // The port check runs before the active-connection test and returns nothing, so
-                // this handler goes on to the test and the connect call whatever the check found
-                // or showed.
+                // The port check runs before the active-connection test; without the port there is
+                // nothing to connect through.
+                if (!this.checkSerialPortExists())
+                    return;
                 if (this.connectedToDevice)
                 {
                     MessageBox.Show(this.rm.GetString("CONNECTION_ALREADY_ACTIVE", this.culture), "",
@@ -367,10 +366,10 @@ namespace com.braretec.SoftInstaller
             }
 
             /// <summary>
-            /// Reports a missing or absent serial port to the user through message boxes only, and
-            /// gives the caller no result to act on.
+            /// Reports a missing or absent serial port to the user through message boxes, and
+            /// returns whether the configured port is there.
             /// </summary>
-            private void checkSerialPortExists()
+            private bool checkSerialPortExists()
             {
                 // A null name means no port has been chosen. The scan below would match nothing,
                 // so this case returns early with its own message.
@@ -378,7 +377,7 @@ namespace com.braretec.SoftInstaller
                 {
                     MessageBox.Show(this.rm.GetString("NO_SERIAL_PORT_SPECIFIED", this.culture), "",
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
+                    return false;
                 }
 
                 bool portFound = false;
@@ -403,15 +402,15 @@ namespace com.braretec.SoftInstaller
                     MessageBox.Show(this.rm.GetString("SPECIFIED_SERIAL_PORT_NOT_FOUND", culture), "",
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
+                return portFound;
             }
 
             private void connectBySerialPortToolStripMenuItem_Click(object sender, EventArgs e)
             {
-                this.checkSerialPortExists();
-
-                // The port check runs before the active-connection test and returns nothing, so
-                // this handler goes on to the test and the connect call whatever the check found
-                // or showed.
+                // The port check runs before the active-connection test; without the port there is
+                // nothing to connect through.
+                if (!this.checkSerialPortExists())
+                    return;
                 if (this.connectedToDevice)
                 {
                     MessageBox.Show(this.rm.GetString("CONNECTION_ALREADY_ACTIVE", this.culture), "",

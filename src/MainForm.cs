@@ -246,6 +246,13 @@ namespace com.braretec.SoftInstaller
         /// </summary>
         void backgroundWorkerChangePassword_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A read or write that failed leaves no result; the error is said.
+            if (e.Error != null)
+            {
+                MessageBox.Show(rm.GetString("TRANSFER_ERROR", culture),
+                    rm.GetString("MSGBOX_INFORMATION_CAPTION", culture), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             switch ((string)((object[])e.Result)[0])
             {
                 case "READ_TECNO_PSWD_ID":
@@ -325,9 +332,15 @@ namespace com.braretec.SoftInstaller
 
         void backgroundWorkerDataExchange_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // On cancel or error this returns before the progress window is closed.
+            // On cancel or error the progress window is closed, and an error is said.
             if (e.Cancelled || e.Error != null)
+            {
+                progressWindow.Close();
+                if (e.Error != null)
+                    MessageBox.Show(rm.GetString("TRANSFER_ERROR", culture),
+                        rm.GetString("MSGBOX_INFORMATION_CAPTION", culture), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
+            }
 
             // The DoWork result "Error" matches no case. The window still closes and any
             // translator errors are still shown.
@@ -490,10 +503,10 @@ namespace com.braretec.SoftInstaller
 
                             double version;
 
-                            // The dot is replaced with a comma before parsing under the current
-                            // culture. Under it-IT, "3.1" becomes "3,1" and parses to 3.1. A
-                            // version that does not parse falls back to the version 1 settings.
-                            if (double.TryParse((((string)((object[])e.UserState)[2])).Replace(".", ","), out version))
+                            // The version is parsed with the dot as decimal separator, whatever the
+                            // culture: "3.1" parses to 3.1. A version that does not parse falls back
+                            // to the version 1 settings.
+                            if (double.TryParse(((string)((object[])e.UserState)[2]), NumberStyles.Float, CultureInfo.InvariantCulture, out version))
                             {
                                 // Firmware 3.0 and above chooses the radio variable set for an
                                 // R400 and the standard set for other models.
@@ -732,8 +745,8 @@ namespace com.braretec.SoftInstaller
                 }
                 tabControl1.SelectedTab = tabControl1.TabPages["tabPageR400"];
                 // Nascondo tab centrali
-                tabControl1.TabPages["tabPageInputs"].Hide();
-                tabControl1.TabPages["tabPageWireless"].Hide();
+                tabControl1.TabPages.Remove(tabPageInputs);
+                tabControl1.TabPages.Remove(tabPageWireless);
             }
             else
             {
@@ -745,6 +758,11 @@ namespace com.braretec.SoftInstaller
                 // Rendo visibili tab centrali; only the selected page is shown, since under Mono
                 // a shown page that is not selected stays drawn over the other pages. The wireless
                 // page is reached through its field, as ceckVersionSettings may have removed it.
+                // Pages removed for a radio model come back.
+                if (!tabControl1.TabPages.Contains(tabPageInputs))
+                    tabControl1.TabPages.Insert(1, tabPageInputs);
+                if (translator.version.Wireless && !tabControl1.TabPages.Contains(tabPageWireless))
+                    tabControl1.TabPages.Insert(tabControl1.TabPages.IndexOf(tabPageStatus) + 1, tabPageWireless);
                 tabControl1.TabPages["tabPageInputs"].Visible = tabControl1.SelectedTab == tabControl1.TabPages["tabPageInputs"];
                 tabPageWireless.Visible = tabControl1.SelectedTab == tabPageWireless;
             }

@@ -43,6 +43,8 @@ namespace com.braretec.SoftInstaller.Tests
         [Fact] public void PdfReportListsTheInputsWithAreasAndTheOthersAsDisabled() { run("pdf"); }
         [Fact] public void ExportAndInformationDialogsOpenFromTheMenu() { run("exportAndInfo"); }
         [Fact] public void XmlToBinaryFillsThePanelBufferWithTheConfiguration() { run("xmlToBinary"); }
+        [Fact] public void ConnectingNeedsThePortAndTakesThePanelsVersionAndModel() { run("connect"); }
+        [Fact] public void FailedTransferOrPasswordReadClosesItsWindowAndSaysSo() { run("transferError"); }
         [Fact] public void ChosenLanguageIsShownAtTheNextStart() { run("language"); }
 
         /// <summary>
@@ -228,10 +230,8 @@ namespace com.braretec.SoftInstaller.Tests
         void customerBaseMissing()
         {
             File.Delete(dir + "data/JobTests.xml");
-            // the message that says so is closed at once
-            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-            closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Assembly != typeof(MainForm).Assembly).ToList()) box.Close(); };
-            closer.Start();
+            int said = 0;
+            System.Windows.Forms.Timer closer = closingMessageBoxes(() => said++);
             try
             {
                 answering<CustomerBaseForm>(dialog =>
@@ -245,6 +245,7 @@ namespace com.braretec.SoftInstaller.Tests
                     }, () => call(dialog, "buttonCreateNewCustomer_Click", null, EventArgs.Empty));
                     dialog.Close();
                 }, () => form = new MainForm());
+                Assert.Equal(1, said);
                 Assert.Contains("Mario Rossi", File.ReadAllText(dir + "data/JobTests.xml"));
             }
             finally
@@ -263,6 +264,9 @@ namespace com.braretec.SoftInstaller.Tests
                 configuration.SMSConfiguration.V_EVTONTEL_IDs.V_EVTONTEL_ID[0].Phone[0] = true;
                 configuration.WirelessConfiguration.expr[0].disp[0].EXPRS_DEVICES = EXPRS_DEVICES.CUxxx;
                 configuration.WirelessConfiguration.expr[0].disp[0].EXPRS_DEV_ENAB = true;
+                configuration.WirelessConfiguration.expr[1].disp[0].EXPRS_DEV_ENAB = true;
+                configuration.WirelessConfiguration.expr[1].disp[0].binding[0].EXPRS_DEV_INPUT = 9;
+                configuration.OutputsConfiguration.Output[2].OUT_FUNCT_ID = OUT_FUNCT_ID.PANIC;
             });
             DeviceConfiguration conf = form.configuration;
             TabControl tabs = c<TabControl>("tabControl1");
@@ -280,6 +284,11 @@ namespace com.braretec.SoftInstaller.Tests
             Assert.Equal("PORTA", conf.InputsConfiguration.Input[1].IN_NAMES_ID);
             c<ComboBox>("comboBox_OUT_MODE_ID").SelectedValue = OUT_MODE_ID.BISTABLE;
             Assert.Equal(OUT_MODE_ID.BISTABLE, conf.OutputsConfiguration.Output[0].OUT_MODE_ID);
+            // the function list rebuilt for a panel's version keeps the selected output's function
+            c<ListBox>("listBoxOutputs").SelectedValue = 3;
+            call(form, "reloadComboOutput");
+            Assert.Equal(OUT_FUNCT_ID.PANIC, conf.OutputsConfiguration.Output[2].OUT_FUNCT_ID);
+            Assert.Equal(OUT_FUNCT_ID.PANIC, c<ComboBox>("comboBox_OUT_FUNCT_ID").SelectedValue);
             c<TextBox>("textBox_USER_NAMES_ID").Text = "TITOLARE";
             Assert.Equal("TITOLARE", conf.Users.User[0].USER_NAMES_ID);
             c<CheckedListBox>("checkedListBox_PROGRAMS_ID").SetItemChecked(2, true);
@@ -307,6 +316,9 @@ namespace com.braretec.SoftInstaller.Tests
                 d<Button>(range, "buttonModify").PerformClick();
             }, () => call(form, "button_TIME_EXCLUDE_ID_Modify_Click", null, EventArgs.Empty));
             Assert.Equal("24/12 -- 6/1", c<ListBox>("listBox_TIME_EXCLUDE_ID").Items[0]);
+            // a user timer chosen while no area is
+            c<ComboBox>("comboBoxTimerAreas").SelectedIndex = -1;
+            c<ComboBox>("comboBoxUserTimerNum").SelectedIndex = 1;
 
             // Vocal and SMS: a phone's SMS event stays ticked when its number is edited.
             tabs.SelectedTab = c<TabPage>("tabPageVocal");
@@ -334,6 +346,10 @@ namespace com.braretec.SoftInstaller.Tests
             }, () => call(form, "pBox1_Click", null, EventArgs.Empty));
             Assert.Equal(9, conf.WirelessConfiguration.expr[0].disp[0].binding[0].EXPRS_DEV_INPUT);
             Assert.Contains(9, c<ListBox>("listBoxInputs").Items.Cast<KeyValueItem>().Select(i => (int)i.value));
+            // Unchecking the device keeps input 9, which the first device of the second expander binds too.
+            c<CheckedListBox>("ckDisp").SetItemChecked(0, false);
+            Assert.False(conf.WirelessConfiguration.expr[0].disp[0].EXPRS_DEV_ENAB);
+            Assert.True(conf.WirelessConfiguration.input_binding[8].enabled);
         }
 
         void editR400()
@@ -350,6 +366,10 @@ namespace com.braretec.SoftInstaller.Tests
             Assert.Equal(2, form.configuration.InputsConfiguration.Input[3].IN_ANDS_ID);
             Assert.Equal(120, form.configuration.Ands.And[1].IN_ANDTIME_ID);
             Assert.Equal(0, form.configuration.Ands.And[3].IN_ANDTIME_ID);
+            c<ComboBox>("comboBox_IN_FUNCTION_IDR").SelectedIndex = 0;
+            c<ComboBox>("comboBox_IN_INSPROG_IDR").SelectedIndex = 2;
+            Assert.True(form.configuration.InputsConfiguration.Input[3].IN_INSPROG_IDSpecified);
+            Assert.Equal(2, form.configuration.InputsConfiguration.Input[3].IN_INSPROG_ID);
         }
 
         void copy()
@@ -474,6 +494,87 @@ namespace com.braretec.SoftInstaller.Tests
             finally
             {
                 File.WriteAllText(dir + "language/language_cfg.xml", cfg);
+            }
+        }
+
+        /// <summary>
+        /// Closes, while it is on, each message box that the program shows.
+        /// </summary>
+        static System.Windows.Forms.Timer closingMessageBoxes(Action said)
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Assembly != typeof(MainForm).Assembly).ToList())
+                {
+                    box.Close();
+                    said();
+                }
+            };
+            closer.Start();
+            return closer;
+        }
+
+        void connect()
+        {
+            open("R400");
+            Settings.Default.SerialPortName = "/dev/ttyNONE";
+            int said = 0;
+            System.Windows.Forms.Timer closer = closingMessageBoxes(() => said++);
+            call(form, "connectBySerialPortToolStripMenuItem_Click", null, EventArgs.Empty);
+            call(form, "connectByModemToolStripMenuItem_Click", null, EventArgs.Empty);
+            closer.Stop();
+            Assert.Equal(2, said);
+            Assert.False(c<System.ComponentModel.BackgroundWorker>("backgroundWorkerConnection").IsBusy);
+
+            // The panel's firmware version is read the same in every language: "3.1" is 3.1. A
+            // radio panel has no inputs or wireless pages; a panel of another model brings them back.
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            TabControl tabs = c<TabControl>("tabControl1");
+            Action<string> connected = model =>
+            {
+                typeof(MainForm).GetField("ceckVersion", all).SetValue(form, true);
+                call(form, "backgroundWorkerConnection_ProgressChanged", null, new System.ComponentModel.ProgressChangedEventArgs(0,
+                    new object[] { Comunicator.CONNECTION_STATUS.CONNECTION_ON, model, "3.1" }));
+            };
+            connected("R400");
+            Assert.Equal(3.1m, form.configuration.Config.NUM_VERSION);
+            Assert.DoesNotContain(c<TabPage>("tabPageInputs"), tabs.TabPages.Cast<TabPage>());
+            Assert.DoesNotContain(c<TabPage>("tabPageWireless"), tabs.TabPages.Cast<TabPage>());
+            connected("S8128");
+            Assert.Contains(c<TabPage>("tabPageInputs"), tabs.TabPages.Cast<TabPage>());
+            Assert.Contains(c<TabPage>("tabPageWireless"), tabs.TabPages.Cast<TabPage>());
+        }
+
+        /// <summary>
+        /// The panel's port is gone: a read of the inputs and the technician password's read fail.
+        /// </summary>
+        void transferError()
+        {
+            open("S8128");
+            form.comunicator.initializeSerialPort("/dev/ttyNONE");
+            typeof(MainForm).GetField("connectedToDevice", all).SetValue(form, true);
+            int said = 0;
+            System.Windows.Forms.Timer closer = closingMessageBoxes(() => said++);
+            // a window still open after 20 s is closed by the test
+            bool stillOpen = false;
+            System.Windows.Forms.Timer late = new System.Windows.Forms.Timer { Interval = 20000 };
+            late.Tick += (s, e) => { foreach (ProgressWindow open in Application.OpenForms.OfType<ProgressWindow>().ToList()) { stillOpen = true; open.Close(); } };
+            late.Start();
+            try
+            {
+                call(form, "DownInput_Click", null, EventArgs.Empty);
+                Assert.False(stillOpen);
+                Assert.Equal(1, said);
+
+                call(form, "button_TECNO_PSWD_ID_Click", null, EventArgs.Empty);
+                for (int i = 0; i < 200 && said < 2; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.Equal(2, said);
+            }
+            finally
+            {
+                closer.Stop();
+                late.Stop();
             }
         }
 
