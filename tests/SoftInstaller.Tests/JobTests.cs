@@ -481,9 +481,7 @@ namespace com.braretec.SoftInstaller.Tests
             {
                 answering<CustomerBaseForm>(dialog => dialog.Close(), () => form = new MainForm());
                 // The menu item writes the choice and says so in a message box, closed here.
-                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-                closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList()) box.Close(); };
-                closer.Start();
+                System.Windows.Forms.Timer closer = closingMessageBoxes(() => { });
                 c<ToolStripMenuItem>("ingleseToolStripMenuItem").PerformClick();
                 closer.Stop();
                 Assert.Equal("Ingressi", c<TabPage>("tabPageInputs").Text);
