@@ -215,9 +215,9 @@ namespace com.braretec.SoftInstaller
                         {
                             // Packed flag layout, one bit per input: byte i/8, bit i%8. For
                             // example, input index 10 is bit 2 of byte 1.
-                            int jF = (int)Math.Floor(i / (double)8);
-                            int iF = i % 8;
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = i % 8;
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.InputsConfiguration.Input[i].REMOTE_EXC_ID = true;
                             } 
@@ -230,9 +230,9 @@ namespace com.braretec.SoftInstaller
                     case "REMOTE_AUTOX_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_INPUT; i++)
                         {
-                            int jF = (int)Math.Floor(i / (double)8);
-                            int iF = i % 8;
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = i % 8;
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.InputsConfiguration.Input[i].REMOTE_AUTOX_ID = true;
                             }
@@ -305,9 +305,9 @@ namespace com.braretec.SoftInstaller
                     case "OUT_POL_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_OUTPUTS; i++)
                         {
-                            int jF = (int)Math.Floor(i / (double)8);
-                            int iF = i % 8;
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = i % 8;
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 // Polarity is one bit per output, packed like the other flag
                                 // arrays. The bit value "1" or "0" is itself looked up in the
@@ -437,7 +437,7 @@ namespace com.braretec.SoftInstaller
                                     // with MAX_INPUT 20 (3 bytes per mask) and MAX_PROGRAMS 4,
                                     // area index 1, program 2, input 17 sits at byte 1*3*4 + 2*3 +
                                     // 2 = 20, bit 0.
-                                    Byte settings = variableData[ (i * (int)Math.Ceiling(deviceConfiguration.Config.MAX_INPUT / (double)8) * deviceConfiguration.Config.MAX_PROGRAMS) + (j * (int)Math.Ceiling(deviceConfiguration.Config.MAX_INPUT / (double)8)) + (int)Math.Floor(k / (double)8) ];
+                                    Byte settings = variableData[ (i * (int)Math.Ceiling(deviceConfiguration.Config.MAX_INPUT / (double)8) * deviceConfiguration.Config.MAX_PROGRAMS) + (j * (int)Math.Ceiling(deviceConfiguration.Config.MAX_INPUT / (double)8)) + k / 8 ];
                                     int index= (k % 8 );
                                     if ((settings & ((int)Math.Pow(2, index))) != 0)
                                     {
@@ -459,7 +459,7 @@ namespace com.braretec.SoftInstaller
                                 {
                                     // Same layout as PROGRAMS_ID, with slave-zone groups in place
                                     // of programs.
-                                    Byte settings = variableData[(i * deviceConfiguration.Config.MAX_GROUPS * (int)Math.Ceiling(deviceConfiguration.Config.MAX_INPUT / (double)8)) + (j * (int)Math.Ceiling(deviceConfiguration.Config.MAX_INPUT / (double)8)) + (int)Math.Floor(k / (double)8)];
+                                    Byte settings = variableData[(i * deviceConfiguration.Config.MAX_GROUPS * (int)Math.Ceiling(deviceConfiguration.Config.MAX_INPUT / (double)8)) + (j * (int)Math.Ceiling(deviceConfiguration.Config.MAX_INPUT / (double)8)) + k / 8];
                                     int index = (k % 8);
                                     if ((settings & ((int)Math.Pow(2, index))) != 0)
                                     {
@@ -543,12 +543,12 @@ namespace com.braretec.SoftInstaller
                                 {
                                     for (int k = 0; k < 96;k++ )
                                     {
-                                        int jF = (int)Math.Floor(k / (double)8);
-                                        int iF = (k % 8  );
+                                        int byteIndex = k / 8;
+                                        int bitIndex = (k % 8  );
                                         // For example, with MAX_SYSTEMS 8, timer index 1, area
                                         // index 2, day 3, quarter 20 sits at byte 1*8*84 + 2*84 +
                                         // 3*12 + 2 = 878, bit 4.
-                                        if ((variableData[ (j * deviceConfiguration.Config.MAX_SYSTEMS * 7 * 12) + (i * 7 * 12) + (z*12) + jF ] & ((int)Math.Pow(2, iF))) != 0)
+                                        if ((variableData[ (j * deviceConfiguration.Config.MAX_SYSTEMS * 7 * 12) + (i * 7 * 12) + (z*12) + byteIndex ] & ((int)Math.Pow(2, bitIndex))) != 0)
                                         {
                                             deviceConfiguration.Areas.Area[i].U_TIMERS_IDs.Timer[j].Day[z].Quarter[k] = true;
                                         } 
@@ -604,7 +604,7 @@ namespace com.braretec.SoftInstaller
                         for (int i = 0; i < deviceConfiguration.Config.MAX_SYSTEMS; i++)
                         {
                             // One bit per area, packed in bytes of eight.
-                            Byte settings = variableData[(int)Math.Floor(i / (double)8)];
+                            Byte settings = variableData[i / 8];
                             int index = (i % 8);
                             if ((settings & ((int)Math.Pow(2, index))) != 0)
                             {
@@ -685,9 +685,9 @@ namespace com.braretec.SoftInstaller
                     case "KEYB_SOUND_ID":
                           for (int i = 0; i < deviceConfiguration.Config.MAX_KEYBOARDS; i++)
                           {
-                              int jF = (int)Math.Floor(i/ (double)8);
-                              int iF = i % 8;
-                              if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                              int byteIndex = i / 8;
+                              int bitIndex = i % 8;
+                              if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                               {
                                   deviceConfiguration.Devices.Keyboards.Keyboard[i].KEYB_SOUND_ID = true;
                               }
@@ -713,9 +713,9 @@ namespace com.braretec.SoftInstaller
                     case "RKEY_SOUND_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_REMKEYS; i++)
                         {
-                            int jF = (int)Math.Floor(i/ (double)8);
-                            int iF = i % 8;
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = i % 8;
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.Devices.Remotekeys.Remotekey[i].RKEY_SOUND_ID = true;
                             }
@@ -763,9 +763,9 @@ namespace com.braretec.SoftInstaller
                     case "EXTINPUT_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_EXTINPUTS; i++)
                         {
-                            int jF = (int)Math.Floor(i/(double)8);
-                            int iF = (i % 8);
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = (i % 8);
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.Devices.EXTINPUT_IDs.EXTINPUT_ID[i].enabled = true;
                             }
@@ -778,9 +778,9 @@ namespace com.braretec.SoftInstaller
                     case "EXTOUTPUT_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_EXTOUTS; i++)
                         {
-                            int jF = (int)Math.Floor(i / (double)8);
-                            int iF = (i % 8);
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = (i % 8);
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.Devices.EXTOUTPUT_IDs.EXTOUTPUT_ID[i].enabled = true;
                             }
@@ -832,9 +832,9 @@ namespace com.braretec.SoftInstaller
                         // 24 flags packed into 3 bytes.
                         for (int i = 0; i < 24; i++)
                         {
-                            int jF = (int)Math.Floor(i/(double)8);
-                            int iF = (i % 8);
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = (i % 8);
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.Modem.LIFE_MASK_IDs.LIFE_MASK_ID[i] = true;
                             }
@@ -850,9 +850,9 @@ namespace com.braretec.SoftInstaller
                     case "LINE_MASK_ID":
                         for (int i = 0; i < 24; i++)
                         {
-                            int jF = (int)Math.Floor(i/(double)8);
-                            int iF = (i % 8);
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = (i % 8);
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.Modem.LINE_MASK_IDs.LINE_MASK_ID[i] = true;
                             }
@@ -881,9 +881,9 @@ namespace com.braretec.SoftInstaller
                     case "ADEMCO_ZONERES_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_INPUT; i++) 
                         {
-                            int jF = (int)Math.Floor(i / (double)8);
-                            int iF = (i % 8);
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = (i % 8);
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.InputsConfiguration.Input[i].ADEMCO_ZONERES_ID = true;
                             }
@@ -921,9 +921,9 @@ namespace com.braretec.SoftInstaller
                     case "V_TELMENU_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_VOCALPHONES; i++)
                         {
-                            int jF = (int)Math.Floor(i/(double)8);
-                            int iF = (i % 8);
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = (i % 8);
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.VocalSynthesis.V_TELMENU_ID.Phone[i] = true;
                             }
@@ -936,9 +936,9 @@ namespace com.braretec.SoftInstaller
                     case "V_TELCLEAR_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_VOCALPHONES; i++)
                         {
-                            int jF = (int)Math.Floor(i / (double)8);
-                            int iF = (i % 8);
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = (i % 8);
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.VocalSynthesis.V_TELCLEAR_ID.Phone[i] = true;
                             }
@@ -951,9 +951,9 @@ namespace com.braretec.SoftInstaller
                     case "V_TELACK_ID":
                         for (int i = 0; i < deviceConfiguration.Config.MAX_VOCALPHONES; i++)
                         {
-                            int jF = (int)Math.Floor(i / (double)8);
-                            int iF = (i % 8);
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = (i % 8);
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 deviceConfiguration.VocalSynthesis.V_TELACK_ID.Phone[i] = true;
                             }
@@ -968,11 +968,11 @@ namespace com.braretec.SoftInstaller
                         {
                             for (int j = 0; j < deviceConfiguration.Config.MAX_VOCALPHONES; j++)
                             {
-                                int jF = (int)Math.Floor(j / (double)8);
-                                int iF = (j % 8);
+                                int byteIndex = j / 8;
+                                int bitIndex = (j % 8);
                                 // The stride is 2 bytes per area, which holds up to 16 phones. The
                                 // bit for phone j is in byte j/8 of that pair.
-                                if ((variableData[(i*2)+jF] & ((int)Math.Pow(2, iF))) != 0)
+                                if ((variableData[(i*2)+byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                                 {
                                     deviceConfiguration.VocalSynthesis.V_AREAONTEL_ID.Area[i].Phone[j] = true;
                                 }
@@ -1012,9 +1012,9 @@ namespace com.braretec.SoftInstaller
                         {
                             for (int j = 0; j < deviceConfiguration.Config.MAX_VOCALPHONES; j++)
                             {
-                                int jF = (int)Math.Floor(j / (double)8);
-                                int iF = (j % 8);
-                                if ((variableData[(i*2)+jF] & ((int)Math.Pow(2, iF))) != 0)
+                                int byteIndex = j / 8;
+                                int bitIndex = (j % 8);
+                                if ((variableData[(i*2)+byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                                 {
                                     deviceConfiguration.VocalSynthesis.V_EVTONTEL_IDs.V_EVTONTEL_ID[i].Phone[j] = true;
                                 }
@@ -1064,9 +1064,9 @@ namespace com.braretec.SoftInstaller
                         if (this.version.Radio) deviceConfiguration.WirelessConfiguration.expr[0].EXPRS_ENABLES = true;
                         for (int i = 0; i < deviceConfiguration.WirelessConfiguration.MAX_EXPR; i++)
                         {
-                            int jF = (int)Math.Floor(i / (double)8);
-                            int iF = (i % 8);
-                            if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                            int byteIndex = i / 8;
+                            int bitIndex = (i % 8);
+                            if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                             {
                                 if (this.version.Radio) deviceConfiguration.WirelessConfiguration.expr[i+1].EXPRS_ENABLES =true;
                                 else deviceConfiguration.WirelessConfiguration.expr[i].EXPRS_ENABLES = true;
@@ -1086,9 +1086,9 @@ namespace com.braretec.SoftInstaller
                         {
                             for (int i = 0; i < 32; i++)
                             {
-                                int jF = (int)Math.Floor(offset / (double)8);
-                                int iF = (offset % 8);
-                                if ((variableData[jF] & ((int)Math.Pow(2, iF))) != 0)
+                                int byteIndex = offset / 8;
+                                int bitIndex = (offset % 8);
+                                if ((variableData[byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                                 {
                                     deviceConfiguration.WirelessConfiguration.expr[j].disp[i].EXPRS_DEV_ENAB = true;
                                 }
@@ -1204,9 +1204,9 @@ namespace com.braretec.SoftInstaller
                         {
                             for (int j = 0; j < deviceConfiguration.Config.MAX_VOCALPHONES; j++)
                             {
-                                int jF = (int)Math.Floor(j / (double)8);
-                                int iF = (j % 8);
-                                if ((variableData[(i*2)+jF] & ((int)Math.Pow(2, iF))) != 0)
+                                int byteIndex = j / 8;
+                                int bitIndex = (j % 8);
+                                if ((variableData[(i*2)+byteIndex] & ((int)Math.Pow(2, bitIndex))) != 0)
                                 {
                                     deviceConfiguration.SMSConfiguration.V_EVTONTEL_IDs.V_EVTONTEL_ID[i].Phone[j] = true;
                                 }
@@ -1289,7 +1289,7 @@ namespace com.braretec.SoftInstaller
                     case "IN_SYS_ID":
                         foreach (INPUT input in deviceConfiguration.InputsConfiguration.Input)
                         {
-                            int i = 0;
+                            int areaMask = 0;
                             if (input.IN_SYS_ID.Area != null)
                             {
                                 foreach (int ar in input.IN_SYS_ID.Area)
@@ -1298,10 +1298,10 @@ namespace com.braretec.SoftInstaller
                                     // becomes 6. Sums are used instead of OR, so a repeated area
                                     // adds twice and corrupts the mask. Areas above 8 overflow the
                                     // byte cast.
-                                    i += (int)Math.Pow(2, ar - 1);
+                                    areaMask += (int)Math.Pow(2, ar - 1);
                                 }
                             }
-                            output.Add((byte)i);
+                            output.Add((byte)areaMask);
                         }
                         break;
                     case "REMOTE_EXC_ID":
@@ -1309,29 +1309,29 @@ namespace com.braretec.SoftInstaller
                         // is partly used, giving ceil(MAX_INPUT/8) bytes.
                         for (int l = 0; l < deviceConfiguration.Config.MAX_INPUT; l += 8)
                         {
-                            int empt = 0;
+                            int packedBits = 0;
                             for (int i = 0; (i < 8 && (i + l) < deviceConfiguration.Config.MAX_INPUT); i++)
                             {
                                 if (deviceConfiguration.InputsConfiguration.Input[l + i].REMOTE_EXC_ID)
                                 {
-                                    empt += (int)Math.Pow(2, i);
+                                    packedBits += (int)Math.Pow(2, i);
                                 }
                             }
-                            output.Add((byte)empt);
+                            output.Add((byte)packedBits);
                         }
                         break;
                     case "REMOTE_AUTOX_ID":
                         for (int l = 0; l < deviceConfiguration.Config.MAX_INPUT; l += 8)
                         {
-                            int empt = 0;
+                            int packedBits = 0;
                             for (int i = 0; (i < 8 && (i + l) < deviceConfiguration.Config.MAX_INPUT); i++)
                             {
                                 if (deviceConfiguration.InputsConfiguration.Input[l + i].REMOTE_AUTOX_ID)
                                 {
-                                    empt += (int)Math.Pow(2, i);
+                                    packedBits += (int)Math.Pow(2, i);
                                 }
                             }
-                            output.Add((byte)empt);
+                            output.Add((byte)packedBits);
                         }
                         break;
                     case "IN_INSPROG_ID":
@@ -1402,15 +1402,15 @@ namespace com.braretec.SoftInstaller
                         int byteCount = 0;
                         for (int l = 0; l < deviceConfiguration.Config.MAX_OUTPUTS; l += 8)
                         {
-                            int empt = 0;
+                            int packedBits = 0;
                             for (int i = 0; (i < 8 && (i + l) < deviceConfiguration.Config.MAX_OUTPUTS); i++)
                             {
                                 if (deviceConfiguration.OutputsConfiguration.Output[l + i].OUT_POL_ID == OUT_POL_ID.Inverte)
                                 {
-                                    empt += (int)Math.Pow(2, i);
+                                    packedBits += (int)Math.Pow(2, i);
                                 }
                             }
-                            output.Add((byte)empt);
+                            output.Add((byte)packedBits);
                             byteCount++;
                         }
                         // Polarity is always written as at least 4 bytes, zero-filled past the
@@ -1429,15 +1429,15 @@ namespace com.braretec.SoftInstaller
                     case "OUT_SYS_ID":
                         foreach (OUTPUT output_val in deviceConfiguration.OutputsConfiguration.Output)
                         {
-                            int i = 0;
+                            int areaMask = 0;
                             if (output_val.OUT_SYS_ID.Area != null)
                             {
                                 foreach (int ar in output_val.OUT_SYS_ID.Area)
                                 {
-                                    i += (int)Math.Pow(2, ar - 1);
+                                    areaMask += (int)Math.Pow(2, ar - 1);
                                 }
                             }
-                            output.Add((byte)i);
+                            output.Add((byte)areaMask);
                         }
                         break;
                     case "OUT_DELAY_ID":
@@ -1466,15 +1466,15 @@ namespace com.braretec.SoftInstaller
                     case "USERS_SYS_ID":
                         foreach (USER opt in deviceConfiguration.Users.User)
                         {
-                            int i = 0;
+                            int areaMask = 0;
                             if (opt.USERS_SYS_ID.Area != null)
                             {
                                 foreach (int ar in opt.USERS_SYS_ID.Area)
                                 {
-                                    i += (int)Math.Pow(2, ar - 1);
+                                    areaMask += (int)Math.Pow(2, ar - 1);
                                 }
                             }
-                            output.Add((byte)i);
+                            output.Add((byte)areaMask);
                         }
                         break;
                     case "USERS_LEV_ID":
@@ -1513,9 +1513,9 @@ namespace com.braretec.SoftInstaller
                                 int settings = 0;
                                 if (deviceConfiguration.Users.User[i].USERS_PART_ID.Area[k].Program != null)
                                 {
-                                    foreach (int ar in deviceConfiguration.Users.User[i].USERS_PART_ID.Area[k].Program)
+                                    foreach (int program in deviceConfiguration.Users.User[i].USERS_PART_ID.Area[k].Program)
                                     {
-                                        settings += (int)Math.Pow(2, ar - 1);
+                                        settings += (int)Math.Pow(2, program - 1);
                                     }
                                 }
                                 output.Add((byte)settings);
@@ -1530,8 +1530,8 @@ namespace com.braretec.SoftInstaller
                                 if (deviceConfiguration.Areas.Area[k].Programs.Program[i].PROGRAMS_ID.Input != null)
                                 {
                                     byte settings = 0;
-                                    List<int> program = new List<int>();
-                                    program.AddRange(deviceConfiguration.Areas.Area[k].Programs.Program[i].PROGRAMS_ID.Input);
+                                    List<int> inputs = new List<int>();
+                                    inputs.AddRange(deviceConfiguration.Areas.Area[k].Programs.Program[i].PROGRAMS_ID.Input);
                                     for (int j = 0; j < deviceConfiguration.Config.MAX_INPUT; j++)
                                     {
                                         // The mask is flushed every 8 inputs, and the last partial
@@ -1540,14 +1540,14 @@ namespace com.braretec.SoftInstaller
                                         // writes as zeros.
                                         if ((j != 0) && ((j % 8)== 0))
                                         {
-                                            output.Add((byte)settings);
+                                            output.Add(settings);
                                             settings = 0;
                                         }
                                         // Contains on the list is quadratic, but MAX_INPUT is
                                         // small.
-                                        if (program.Contains(j + 1)) settings += (byte)Math.Pow(2, j % 8);
+                                        if (inputs.Contains(j + 1)) settings += (byte)Math.Pow(2, j % 8);
                                     }
-                                    output.Add((byte)settings);
+                                    output.Add(settings);
                                 }
                                 else
                                 {
@@ -1572,12 +1572,12 @@ namespace com.braretec.SoftInstaller
                                     {
                                         if ((j != 0) && ((j % 8) == 0))
                                         {
-                                            output.Add((byte)settings);
+                                            output.Add(settings);
                                             settings = 0;
                                         }
                                         if (inputs.Contains(j + 1)) settings += (byte)Math.Pow(2, j % 8);
                                     }
-                                    output.Add((byte)settings);
+                                    output.Add(settings);
                                 }
                                 else
                                 {
@@ -1597,7 +1597,6 @@ namespace com.braretec.SoftInstaller
                             bw = BitConverter.GetBytes(deviceConfiguration.Areas.Area[i].SlaveZones.SlaveZone[0].GROUP_TIMES_ID);
                             output.Add(bw[0]);
                             output.Add(bw[1]);
-                            bw = null;
                             bw = BitConverter.GetBytes(deviceConfiguration.Areas.Area[i].SlaveZones.SlaveZone[1].GROUP_TIMES_ID);
                             output.Add(bw[0]);
                             output.Add(bw[1]);
@@ -1677,9 +1676,9 @@ namespace com.braretec.SoftInstaller
                             int settings = 0;
                             if (deviceConfiguration.Areas.Area[i].AUTO_PART_ID.Program != null)
                             {
-                                foreach (int ar in deviceConfiguration.Areas.Area[i].AUTO_PART_ID.Program)
+                                foreach (int program in deviceConfiguration.Areas.Area[i].AUTO_PART_ID.Program)
                                 {
-                                    settings += (int)Math.Pow(2, ar - 1);
+                                    settings += (int)Math.Pow(2, program - 1);
                                 }
                             }
                             output.Add((byte)settings);
@@ -1714,17 +1713,17 @@ namespace com.braretec.SoftInstaller
                     case "TAMPERAREA_ID":
                           // Area tamper flags are packed 8 per byte, and the final partial byte is
                           // flushed after the loop.
-                          int j1 = 0;
+                          int tamperBits = 0;
                           for (int i = 0; i < deviceConfiguration.Config.MAX_SYSTEMS; i++)
                           {
                               if ((i != 0 ) && ((i % 8) == 0))
                               {
-                                  output.Add((byte)j1);
-                                  j1 = 0;
+                                  output.Add((byte)tamperBits);
+                                  tamperBits = 0;
                               }
-                              if (deviceConfiguration.Areas.Area[i].TAMPERAREA_ID) j1 += (byte)Math.Pow(2, i % 8);
+                              if (deviceConfiguration.Areas.Area[i].TAMPERAREA_ID) tamperBits += (byte)Math.Pow(2, i % 8);
                           }
-                          output.Add((byte)j1);
+                          output.Add((byte)tamperBits);
                         break;
                     case "ALARM_TIME_ID":
                           byte[] alarm_byte = BitConverter.GetBytes(deviceConfiguration.Settings.ALARM_TIME_ID);
@@ -1785,12 +1784,12 @@ namespace com.braretec.SoftInstaller
                           {
                               if (deviceConfiguration.Devices.Keyboards.Keyboard[i].KEYB_SYS_ID.Area != null)
                               {
-                                  int p = 0;
+                                  int areaMask = 0;
                                   foreach (int ar in deviceConfiguration.Devices.Keyboards.Keyboard[i].KEYB_SYS_ID.Area)
                                   {
-                                      p += (int)Math.Pow(2, ar - 1);
+                                      areaMask += (int)Math.Pow(2, ar - 1);
                                   }
-                                  output.Add((byte)p);
+                                  output.Add((byte)areaMask);
                               }
                               else {
                                   output.Add((byte)0);
@@ -1799,19 +1798,19 @@ namespace com.braretec.SoftInstaller
                           }
                         break;
                     case "KEYB_SOUND_ID":
-                        int e = 0;
+                        int keybSoundBits = 0;
                           for (int i = 0; i < deviceConfiguration.Config.MAX_KEYBOARDS; i++)
                           {
                               // Same flush-every-8 packing as the other flag arrays, giving
                               // ceil(MAX_KEYBOARDS/8) bytes.
                               if ((i != 0) && ((i % 8) == 0))
                               {
-                                  output.Add((byte)e);
-                                  e = 0;
+                                  output.Add((byte)keybSoundBits);
+                                  keybSoundBits = 0;
                               }
-                              if (deviceConfiguration.Devices.Keyboards.Keyboard[i].KEYB_SOUND_ID) e += (byte)Math.Pow(2, i % 8);
+                              if (deviceConfiguration.Devices.Keyboards.Keyboard[i].KEYB_SOUND_ID) keybSoundBits += (byte)Math.Pow(2, i % 8);
                           }
-                          output.Add((byte)e);
+                          output.Add((byte)keybSoundBits);
                         break;
                     case "REMKEY_SYS_ID":
                           for (int i = 0; i < deviceConfiguration.Config.MAX_REMKEYS; i++)
@@ -1821,29 +1820,29 @@ namespace com.braretec.SoftInstaller
                           }
                         break;
                     case "RKEY_SOUND_ID":
-                          int e1 = 0;
+                          int rkeySoundBits = 0;
                           for (int i = 0; i < deviceConfiguration.Config.MAX_REMKEYS; i++)
                           {
                               if ((i != 0) && ((i % 8) == 0))
                               {
-                                  output.Add((byte)e1);
-                                  e1 = 0;
+                                  output.Add((byte)rkeySoundBits);
+                                  rkeySoundBits = 0;
                               }
-                              if (deviceConfiguration.Devices.Remotekeys.Remotekey[i].RKEY_SOUND_ID) e1 += (byte)Math.Pow(2, i%8);
+                              if (deviceConfiguration.Devices.Remotekeys.Remotekey[i].RKEY_SOUND_ID) rkeySoundBits += (byte)Math.Pow(2, i%8);
                           }
-                          output.Add((byte)e1);
+                          output.Add((byte)rkeySoundBits);
                         break;
                     case "RKEY_PART_ID":
                           for (int i = 0; i < deviceConfiguration.Config.MAX_REMKEYS; i++)
                           {
                               if (deviceConfiguration.Devices.Remotekeys.Remotekey[i].RKEY_PART_ID.Program != null)
                               {
-                                  int p = 0;
-                                  foreach (int ar in deviceConfiguration.Devices.Remotekeys.Remotekey[i].RKEY_PART_ID.Program)
+                                  int programMask = 0;
+                                  foreach (int program in deviceConfiguration.Devices.Remotekeys.Remotekey[i].RKEY_PART_ID.Program)
                                   {
-                                      p += (int)Math.Pow(2, ar - 1);
+                                      programMask += (int)Math.Pow(2, program - 1);
                                   }
-                                  output.Add((byte)p);
+                                  output.Add((byte)programMask);
                               }
                               else {
                                   output.Add((byte)0);
@@ -1864,30 +1863,30 @@ namespace com.braretec.SoftInstaller
                         }
                         break;
                     case "EXTINPUT_ID":
-                          int e2 = 0;
+                          int extInputBits = 0;
                           for (int i = 0; i < deviceConfiguration.Config.MAX_EXTINPUTS; i++)
                           {
                               if ((i != 0) && ((i % 8) == 0))
                               {
-                                  output.Add((byte)e2);
-                                  e2 = 0;
+                                  output.Add((byte)extInputBits);
+                                  extInputBits = 0;
                               }
-                              if (deviceConfiguration.Devices.EXTINPUT_IDs.EXTINPUT_ID[i].enabled) e2 += (byte)Math.Pow(2, i % 8);
+                              if (deviceConfiguration.Devices.EXTINPUT_IDs.EXTINPUT_ID[i].enabled) extInputBits += (byte)Math.Pow(2, i % 8);
                           }
-                          output.Add((byte)e2);
+                          output.Add((byte)extInputBits);
                         break;
                     case "EXTOUTPUT_ID":
-                          int e3 = 0;
+                          int extOutputBits = 0;
                           for (int i = 0; i < deviceConfiguration.Config.MAX_EXTOUTS; i++)
                           {
                               if ((i != 0) && ((i % 8) == 0))
                               {
-                                  output.Add((byte)e3);
-                                  e3 = 0;
+                                  output.Add((byte)extOutputBits);
+                                  extOutputBits = 0;
                               }
-                              if (deviceConfiguration.Devices.EXTOUTPUT_IDs.EXTOUTPUT_ID[i].enabled) e3 += (byte)Math.Pow(2, i % 8);
+                              if (deviceConfiguration.Devices.EXTOUTPUT_IDs.EXTOUTPUT_ID[i].enabled) extOutputBits += (byte)Math.Pow(2, i % 8);
                           }
-                          output.Add((byte)e3);
+                          output.Add((byte)extOutputBits);
                         break;
                     case "ADEMCO_TEL_ID":
                         for (int i = 0; i < 3; i++)
@@ -1917,33 +1916,33 @@ namespace com.braretec.SoftInstaller
                         output.Add((byte)deviceConfiguration.Modem.LIFE_TEST_ID);
                         break;
                     case "LIFE_MASK_ID":
-                          int e4 = 0;
+                          int lifeMaskBits = 0;
                           for (int i = 0; i < 24; i++)
                           {
                               if ((i != 0) && ((i % 8) == 0))
                               {
-                                  output.Add((byte)e4);
-                                  e4 = 0;
+                                  output.Add((byte)lifeMaskBits);
+                                  lifeMaskBits = 0;
                               }
-                              if (deviceConfiguration.Modem.LIFE_MASK_IDs.LIFE_MASK_ID[i]) e4 += (byte)Math.Pow(2, i % 8);
+                              if (deviceConfiguration.Modem.LIFE_MASK_IDs.LIFE_MASK_ID[i]) lifeMaskBits += (byte)Math.Pow(2, i % 8);
                           }
-                          output.Add((byte)e4);
+                          output.Add((byte)lifeMaskBits);
                         break;
                     case "LINE_TEST_ID":
                         output.Add((byte)deviceConfiguration.Modem.LINE_TEST_ID);
                         break;
                     case "LINE_MASK_ID":
-                          int e5 = 0;
+                          int lineMaskBits = 0;
                           for (int i = 0; i < 24; i++)
                           {
                               if ((i != 0) && ((i % 8) == 0))
                               {
-                                  output.Add((byte)e5);
-                                  e5 = 0;
+                                  output.Add((byte)lineMaskBits);
+                                  lineMaskBits = 0;
                               }
-                              if (deviceConfiguration.Modem.LINE_MASK_IDs.LINE_MASK_ID[i]) e5 += (byte)Math.Pow(2, i % 8);
+                              if (deviceConfiguration.Modem.LINE_MASK_IDs.LINE_MASK_ID[i]) lineMaskBits += (byte)Math.Pow(2, i % 8);
                           }
-                          output.Add((byte)e5);
+                          output.Add((byte)lineMaskBits);
                         break;
                     case "RINGS_ID":
                         output.Add((byte)deviceConfiguration.Modem.RINGS_ID);
@@ -1972,15 +1971,15 @@ namespace com.braretec.SoftInstaller
                     case "ADEMCO_ZONERES_ID":
                         for (int l = 0; l < deviceConfiguration.Config.MAX_INPUT; l += 8)
                         {
-                            int empt = 0;
+                            int packedBits = 0;
                             for (int i = 0; (i < 8 && (i + l) < deviceConfiguration.Config.MAX_INPUT); i++)
                             {
                                 if (deviceConfiguration.InputsConfiguration.Input[l + i].ADEMCO_ZONERES_ID)
                                 {
-                                    empt += (int)Math.Pow(2, i);
+                                    packedBits += (int)Math.Pow(2, i);
                                 }
                             }
-                            output.Add((byte)empt);
+                            output.Add((byte)packedBits);
                         }
                         break;
                     case "ADEMCO_TRYES_ID":
@@ -1999,60 +1998,60 @@ namespace com.braretec.SoftInstaller
                         }
                         break;
                     case "V_TELMENU_ID":
-                          int e7 = 0;
+                          int telMenuBits = 0;
                           for (int i = 0; i < deviceConfiguration.Config.MAX_VOCALPHONES; i++)
                           {
                               if ((i != 0) && ((i % 8) == 0))
                               {
-                                  output.Add((byte)e7);
-                                  e7 = 0;
+                                  output.Add((byte)telMenuBits);
+                                  telMenuBits = 0;
                               }
-                              if (deviceConfiguration.VocalSynthesis.V_TELMENU_ID.Phone[i]) e7 += (byte)Math.Pow(2, i % 8);
+                              if (deviceConfiguration.VocalSynthesis.V_TELMENU_ID.Phone[i]) telMenuBits += (byte)Math.Pow(2, i % 8);
                           }
-                          output.Add((byte)e7);
+                          output.Add((byte)telMenuBits);
                         break;
                     case "V_TELCLEAR_ID":
-                          int e8 = 0;
+                          int telClearBits = 0;
                           for (int i = 0; i < deviceConfiguration.Config.MAX_VOCALPHONES; i++)
                           {
                               if ((i != 0) && ((i % 8) == 0))
                               {
-                                  output.Add((byte)e8);
-                                  e8 = 0;
+                                  output.Add((byte)telClearBits);
+                                  telClearBits = 0;
                               }
-                              if (deviceConfiguration.VocalSynthesis.V_TELCLEAR_ID.Phone[i]) e8 += (byte)Math.Pow(2, i % 8);
+                              if (deviceConfiguration.VocalSynthesis.V_TELCLEAR_ID.Phone[i]) telClearBits += (byte)Math.Pow(2, i % 8);
                           }
-                          output.Add((byte)e8);
+                          output.Add((byte)telClearBits);
                         break;
                     case "V_TELACK_ID":
-                          int e9 = 0;
+                          int telAckBits = 0;
                           for (int i = 0; i < deviceConfiguration.Config.MAX_VOCALPHONES; i++)
                           {
                               if ((i != 0) && ((i % 8) == 0))
                               {
-                                  output.Add((byte)e9);
-                                  e9 = 0;
+                                  output.Add((byte)telAckBits);
+                                  telAckBits = 0;
                               }
-                              if (deviceConfiguration.VocalSynthesis.V_TELACK_ID.Phone[i]) e9 += (byte)Math.Pow(2, i % 8);
+                              if (deviceConfiguration.VocalSynthesis.V_TELACK_ID.Phone[i]) telAckBits += (byte)Math.Pow(2, i % 8);
                           }
-                          output.Add((byte)e9);
+                          output.Add((byte)telAckBits);
                         break;
                     case "V_AREAONTEL_ID":
                         // One 2-byte phone mask per area only when MAX_VOCALPHONES is between 9
                         // and 16. That is the stride the decoder assumes.
                         for (int j = 0; j < deviceConfiguration.Config.MAX_SYSTEMS; j++)
                         {
-                            int e10 = 0;
+                            int packedBits = 0;
                             for (int i = 0; i < deviceConfiguration.Config.MAX_VOCALPHONES; i++)
                             {
                                 if ((i != 0) && ((i % 8) == 0))
                                 {
-                                    output.Add((byte)e10);
-                                    e10 = 0;
+                                    output.Add((byte)packedBits);
+                                    packedBits = 0;
                                 }
-                                if (deviceConfiguration.VocalSynthesis.V_AREAONTEL_ID.Area[j].Phone[i]) e10 += (byte)Math.Pow(2, i % 8);
+                                if (deviceConfiguration.VocalSynthesis.V_AREAONTEL_ID.Area[j].Phone[i]) packedBits += (byte)Math.Pow(2, i % 8);
                             }
-                            output.Add((byte)e10);
+                            output.Add((byte)packedBits);
                         }
                         break;
                     case "V_TRYES_ID":
@@ -2086,17 +2085,17 @@ namespace com.braretec.SoftInstaller
                         // depend on version.EVENTFLAGS_ID.
                         for (int j = 0; j < ((version.EVENTFLAGS_ID) + deviceConfiguration.Config.MAX_INPUT + deviceConfiguration.Config.MAX_OUTPUTS + (deviceConfiguration.Config.MAX_SYSTEMS * deviceConfiguration.Config.MAX_PROGRAMS)); j++)
                         {
-                            int e11 = 0;
+                            int packedBits = 0;
                             for (int i = 0; i < deviceConfiguration.Config.MAX_VOCALPHONES; i++)
                             {
                                 if ((i != 0) && ((i % 8) == 0))
                                 {
-                                    output.Add((byte)e11);
-                                    e11 = 0;
+                                    output.Add((byte)packedBits);
+                                    packedBits = 0;
                                 }
-                                if (deviceConfiguration.VocalSynthesis.V_EVTONTEL_IDs.V_EVTONTEL_ID[j].Phone[i]) e11 += (byte)Math.Pow(2, i % 8);
+                                if (deviceConfiguration.VocalSynthesis.V_EVTONTEL_IDs.V_EVTONTEL_ID[j].Phone[i]) packedBits += (byte)Math.Pow(2, i % 8);
                             }
-                            output.Add((byte)e11);
+                            output.Add((byte)packedBits);
                         }
                         break;
                     case "V_EVTONVOX_ID":
@@ -2129,15 +2128,15 @@ namespace com.braretec.SoftInstaller
                         if (this.version.Radio) offset = 1;
                         for (int j = offset ; j < deviceConfiguration.WirelessConfiguration.MAX_EXPR + offset; j=j+8)
                         {
-                            int e12 = 0;
+                            int packedBits = 0;
                             for (int i = 0; (i < 8 && (i+j) < deviceConfiguration.WirelessConfiguration.MAX_EXPR + offset); i++)
                             {
                                 if (deviceConfiguration.WirelessConfiguration.expr[j+i].EXPRS_ENABLES)
                                 {
-                                    e12 += (byte)Math.Pow(2, i);
+                                    packedBits += (byte)Math.Pow(2, i);
                                 }
                             }
-                            output.Add((byte)e12);
+                            output.Add((byte)packedBits);
                         }
                         break;
                     case "EXPRS_DEV_ENAB":
@@ -2147,15 +2146,15 @@ namespace com.braretec.SoftInstaller
                         {
                             for (int i = 0; i < 32; i=i+8)
                             {
-                                int e13 = 0;
+                                int packedBits = 0;
                                 for (int k = 0; (k < 8 && (k + i) < 32); k++)
                                 {
                                     if (deviceConfiguration.WirelessConfiguration.expr[j].disp[i + k].EXPRS_DEV_ENAB)
                                     {
-                                        e13 += (byte)Math.Pow(2, k);
+                                        packedBits += (byte)Math.Pow(2, k);
                                     }
                                 }
-                                output.Add((byte)e13);
+                                output.Add((byte)packedBits);
                             }
                         }
                         break;
@@ -2196,17 +2195,17 @@ namespace com.braretec.SoftInstaller
                     case "SMSONTEL_ID":
                         for (int j = 0; j < ((version.EVENTFLAGS_ID) + deviceConfiguration.Config.MAX_INPUT + deviceConfiguration.Config.MAX_OUTPUTS + (deviceConfiguration.Config.MAX_SYSTEMS * deviceConfiguration.Config.MAX_PROGRAMS)); j++)
                         {
-                            int e14 = 0;
+                            int packedBits = 0;
                             for (int i = 0; i < deviceConfiguration.Config.MAX_VOCALPHONES; i++)
                             {
                                 if ((i != 0) && ((i % 8) == 0))
                                 {
-                                    output.Add((byte)e14);
-                                    e14 = 0;
+                                    output.Add((byte)packedBits);
+                                    packedBits = 0;
                                 }
-                                if (deviceConfiguration.SMSConfiguration.V_EVTONTEL_IDs.V_EVTONTEL_ID[j].Phone[i]) e14 += (byte)Math.Pow(2, i % 8);
+                                if (deviceConfiguration.SMSConfiguration.V_EVTONTEL_IDs.V_EVTONTEL_ID[j].Phone[i]) packedBits += (byte)Math.Pow(2, i % 8);
                             }
-                            output.Add((byte)e14);
+                            output.Add((byte)packedBits);
                         }
                         break;
                     case "COSTSMS_ID":
