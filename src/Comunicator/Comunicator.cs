@@ -28,7 +28,7 @@ namespace com.braretec.SoftInstaller.Comunicator
 
         SerialPort serialPort; //serial port used to communicate with the device
 
-        private ComunicationData.ComunicationData handshake;
+        private ComunicationData.ComunicationData variableModel;
 
         // Wait handles
         EventWaitHandle startReceiving = new AutoResetEvent(false);
@@ -55,11 +55,11 @@ namespace com.braretec.SoftInstaller.Comunicator
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(ComunicationData.ComunicationData));
                 // The variable model is read from model/ComunicatorData.xml next to the
-                // executable. On failure it is only logged and handshake stays null, so the
+                // executable. On failure it is only logged and variableModel stays null, so the
                 // section methods fail later.
                 using (FileStream file = new FileStream(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "/model/ComunicatorData.xml", FileMode.Open))
                 {
-                    handshake = (ComunicationData.ComunicationData)serializer.Deserialize(file);
+                    variableModel = (ComunicationData.ComunicationData)serializer.Deserialize(file);
 
                     file.Close();
                 }
@@ -847,7 +847,7 @@ namespace com.braretec.SoftInstaller.Comunicator
                 }
 
                 //calcolate the current offset
-                currentPacket = (int)Math.Floor((float)(variableValueIndex / 8)) % 256;
+                currentPacket = (variableValueIndex / 8) % 256;
 
                 byte[] read_packet = readPacketAsync(currentPacket, 1);
 
@@ -922,7 +922,7 @@ namespace com.braretec.SoftInstaller.Comunicator
                 }
 
                 //calcolate the current offset
-                currentPacket = (int)Math.Floor((float)(variableValueIndex / 8)) % 256;
+                currentPacket = (variableValueIndex / 8) % 256;
                 // This turns the page and packet back into an absolute byte position in the data.
                 // For example, page 1 packet 3 gives 3*8 + 1*2048 = 2072.
                 currentPacketRowIndex = currentPacket * 8 + currentPacketOffset * 2048;
@@ -1030,7 +1030,7 @@ namespace com.braretec.SoftInstaller.Comunicator
                     // The payload is the reply without the leading 'R' and the trailing checksum.
                     // For example, a 10-byte reply yields 8 data bytes.
                     responseToReturn = new byte[response.Length - 2];
-                    for (int i = (1); i <= response.Length - 2; i++)
+                    for (int i = 1; i <= response.Length - 2; i++)
                     {
                         responseToReturn[i - 1] = response[i];
                     }
@@ -1077,7 +1077,7 @@ namespace com.braretec.SoftInstaller.Comunicator
                 if (Encoding.ASCII.GetString(responseRead, 0, 1).Equals("R"))
                 {
                     responseToReturn = new byte[responseRead.Length - 2];
-                    for (int i = (1); i <= responseRead.Length - 2; i++)
+                    for (int i = 1; i <= responseRead.Length - 2; i++)
                     {
                         responseToReturn[i - 1] = responseRead[i];
                     }
@@ -1396,7 +1396,6 @@ namespace com.braretec.SoftInstaller.Comunicator
                 }
 
                 //get partition ACTIVE
-                stato = null;
                 stato = getStatus(0x04, 0x00);
                 if (stato != null)
                 {
@@ -1404,7 +1403,6 @@ namespace com.braretec.SoftInstaller.Comunicator
                 }
 
                 //get outputs status
-                stato = null;
                 stato = getStatus(0x05, 0x00);
                 if (stato != null)
                 {
@@ -1521,28 +1519,26 @@ namespace com.braretec.SoftInstaller.Comunicator
             Monitor.Enter(serialPort);
             try
             {
-                foreach (VariableSection vars in handshake.VariablesSections.VariableSection)
+                foreach (VariableSection section in variableModel.VariablesSections.VariableSection)
                 {
 
-                    if (sectionNameToFetch.Contains(vars.name))
+                    if (sectionNameToFetch.Contains(section.name))
                     {
-                        wk.ReportProgress(0, new Object[] { READ_WRITE_PROGRESS.START_VARIABLE_GROUP, vars.name, vars.Variable.Length });
+                        wk.ReportProgress(0, new Object[] { READ_WRITE_PROGRESS.START_VARIABLE_GROUP, section.name, section.Variable.Length });
 
-                        foreach (Variable var in vars.Variable)
+                        foreach (Variable variable in section.Variable)
                         {
                         
-                            if (!escluse.Contains(var.name))
+                            if (!escluse.Contains(variable.name))
                             {
-                                byte[] read = null;
-
                                 // Characters 2 and 3 of the variable code are parsed as a hex byte and
                                 // used as the panel's variable id.
-                                read = readVariable(byte.Parse(var.code.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), var.name, wk);
+                                byte[] read = readVariable(byte.Parse(variable.code.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), variable.name, wk);
 
 
                                 if (read != null)
                                 {
-                                    dataReadFromDevice.setVariableByName(var.name, read);
+                                    dataReadFromDevice.setVariableByName(variable.name, read);
                                 }
 
                                 if (read == null)
@@ -1587,12 +1583,11 @@ namespace com.braretec.SoftInstaller.Comunicator
             try
             {
                 Monitor.Enter(serialPort);
-                byte[] var=null;
-                var = readVariable(byte.Parse("48", System.Globalization.NumberStyles.AllowHexSpecifier), "TECNO_PSWD_ID", wk);
+                byte[] value = readVariable(byte.Parse("48", System.Globalization.NumberStyles.AllowHexSpecifier), "TECNO_PSWD_ID", wk);
                 
-                if (var != null)
+                if (value != null)
                 {
-                    return Encoding.ASCII.GetString(var,0,var.Length-1); 
+                    return Encoding.ASCII.GetString(value,0,value.Length-1); 
                 } 
                 return "";
                
@@ -1635,19 +1630,19 @@ namespace com.braretec.SoftInstaller.Comunicator
             Monitor.Enter(serialPort);
             try
             {
-                foreach (VariableSection vars in handshake.VariablesSections.VariableSection)
+                foreach (VariableSection section in variableModel.VariablesSections.VariableSection)
                 {
-                    if (sectionNameToFetch.Contains(vars.name))
+                    if (sectionNameToFetch.Contains(section.name))
                     {
-                        wk.ReportProgress(0, new Object[] { READ_WRITE_PROGRESS.START_VARIABLE_GROUP, vars.name, vars.Variable.Length });
+                        wk.ReportProgress(0, new Object[] { READ_WRITE_PROGRESS.START_VARIABLE_GROUP, section.name, section.Variable.Length });
 
-                        foreach (Variable var in vars.Variable)
+                        foreach (Variable variable in section.Variable)
                         {
-                            if (!escluse.Contains(var.name))
+                            if (!escluse.Contains(variable.name))
                             {
-                                if (dataToWriteToDevice.getVariableByName(var.name) != null)
+                                if (dataToWriteToDevice.getVariableByName(variable.name) != null)
                                 {
-                                    ret = writeVariable(byte.Parse(var.code.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), dataToWriteToDevice.getVariableByName(var.name), var.name, wk);
+                                    ret = writeVariable(byte.Parse(variable.code.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), dataToWriteToDevice.getVariableByName(variable.name), variable.name, wk);
                                     if (!ret)
                                     {
                                         serialPort.DataReceived -= new SerialDataReceivedEventHandler(serialPort_DataReceived);
@@ -1657,7 +1652,7 @@ namespace com.braretec.SoftInstaller.Comunicator
                                 }
                                 else
                                 {
-                                    MainForm.logger.Fatal("[]--- NO VALUE for: " + var.name);
+                                    MainForm.logger.Fatal("[]--- NO VALUE for: " + variable.name);
                                 }
 
                                 if (wk.CancellationPending)
@@ -1689,22 +1684,13 @@ namespace com.braretec.SoftInstaller.Comunicator
             try
             {
                 Monitor.Enter(serialPort);
-                foreach (VariableSection vars in handshake.VariablesSections.VariableSection)
+                foreach (VariableSection section in variableModel.VariablesSections.VariableSection)
                 {
-                    foreach (Variable var in vars.Variable)
+                    foreach (Variable variable in section.Variable)
                     {
-                        if (variableName.Equals(var.name))
+                        if (variableName.Equals(variable.name))
                         {
-                            byte[] read = null;
-
-                            read = readVariable(byte.Parse(var.code.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), var.name, wk);
-
-                            if (read != null)
-                            {
-                                return read;
-                            }
-
-                            return null;
+                            return readVariable(byte.Parse(variable.code.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), variable.name, wk);
                         }
                     }
                 }
@@ -1730,9 +1716,9 @@ namespace com.braretec.SoftInstaller.Comunicator
         {
             List<String> names = new List<String>();
 
-            foreach (VariableSection vars in handshake.VariablesSections.VariableSection)
+            foreach (VariableSection section in variableModel.VariablesSections.VariableSection)
             {
-                names.Add(vars.name);
+                names.Add(section.name);
             }
 
             return names;
