@@ -513,9 +513,9 @@ namespace com.braretec.SoftInstaller
                                 if (version >= 3) // firmware successivo al 3.0
                                 {
                                     if (((string)((object[])e.UserState)[1]) == "R400")
-                                        translator.version.SerVersion3Radio();
+                                        translator.version.SetVersion3Radio();
                                     else
-                                        translator.version.SerVersion3();
+                                        translator.version.SetVersion3();
 
                                     // Above 3.0, NUM_VERSION keeps the parsed version: 3.1 stores
                                     // 3.1. Exactly 3.0 stores 0. The input combos are rebuilt
@@ -536,7 +536,7 @@ namespace com.braretec.SoftInstaller
                                 {
                                     // Below 3.0, the version 1 set is used and ADEMCO modes 22 to
                                     // 25 are cleared.
-                                    translator.version.SerVersion1();
+                                    translator.version.SetVersion1();
                                     configuration.Modem.ADEMCO_MODE_IDs.ADEMCO_MODE_ID[22] = 0;
                                     configuration.Modem.ADEMCO_MODE_IDs.ADEMCO_MODE_ID[23] = 0;
                                     configuration.Modem.ADEMCO_MODE_IDs.ADEMCO_MODE_ID[24] = 0;
@@ -564,7 +564,7 @@ namespace com.braretec.SoftInstaller
                             }
                             else
                             {
-                                translator.version.SerVersion1();
+                                translator.version.SetVersion1();
                             }
 
                             // Version settings must run before the model settings. Removing the
@@ -824,12 +824,12 @@ namespace com.braretec.SoftInstaller
             if (configuration.WirelessConfiguration == null)
             {
                 tabControl1.TabPages.Remove(tabPageWireless);
-                translator.version.SerVersion1();
+                translator.version.SetVersion1();
                 ceckVersionSettings();
             }
             else
             {
-                translator.version.SerVersion3();
+                translator.version.SetVersion3();
                 ceckVersionSettings();
                 if (!tabControl1.TabPages.Contains(tabPageWireless))
                 {

@@ -17,11 +17,11 @@ namespace com.braretec.SoftInstaller
 
         public versionFirmaware()
         {
-            SerVersion1();
+            SetVersion1();
         }
 
         // firmware precedente al 3.0: niente wireless, ingressi fino a FIRE, uscite fino a LINE_FAILURE
-        public void SerVersion1()
+        public void SetVersion1()
         {
             EVENTFLAGS_ID = 16;
             ADEMCO_MODE_ID = 22;
@@ -33,18 +33,18 @@ namespace com.braretec.SoftInstaller
         }
 
         // firmware 3.0: wireless, eventi radio, funzione di ingresso SWITCH_ALARM
-        public void SerVersion3()
+        public void SetVersion3()
         {
-            SerVersion1();
+            SetVersion1();
             EVENTFLAGS_ID = 20;
             ADEMCO_MODE_ID = 26;
             IN_FUNCTION_ID = 8;
             Wireless = true;
         }
 
-        public void SerVersion3Radio()
+        public void SetVersion3Radio()
         {
-            SerVersion3();
+            SetVersion3();
             Radio = true;
         }
 

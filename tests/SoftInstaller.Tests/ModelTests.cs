@@ -105,7 +105,7 @@ namespace com.braretec.SoftInstaller.Tests
                 DeviceConfiguration conf = (DeviceConfiguration)new XmlSerializer(typeof(DeviceConfiguration)).Deserialize(new StringReader(text));
                 DeviceConfigurationConfig max = conf.Config;
                 versionFirmaware newest = new versionFirmaware();
-                newest.SerVersion3();
+                newest.SetVersion3();
                 newest.AddVersion4();
                 int events = newest.EVENTFLAGS_ID + max.MAX_INPUT + max.MAX_OUTPUTS + max.MAX_SYSTEMS * max.MAX_PROGRAMS;
 

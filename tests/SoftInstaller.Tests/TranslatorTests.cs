@@ -34,7 +34,7 @@ namespace com.braretec.SoftInstaller.Tests
         public void ConfigurationEncodedForThePanelDecodesBackEqual()
         {
             XmlBinaryTranslator translator = new XmlBinaryTranslator();
-            translator.version.SerVersion3();
+            translator.version.SetVersion3();
             translator.version.AddVersion4();
             DeviceConfiguration conf = template("S8128");
             conf.InputsConfiguration.Input[5].IN_FUNCTION_ID = IN_FUNCTION_ID.FIRE;
@@ -60,7 +60,7 @@ namespace com.braretec.SoftInstaller.Tests
             Assert.Equal(xml(conf), xml(back));
 
             // On radio firmware expander 0 is not sent, and the last expander is.
-            translator.version.SerVersion3Radio();
+            translator.version.SetVersion3Radio();
             conf = template("R400");
             conf.WirelessConfiguration.expr[conf.WirelessConfiguration.MAX_EXPR].EXPRS_ENABLES = true;
             cache = new ComunicatorCache();
@@ -97,7 +97,7 @@ namespace com.braretec.SoftInstaller.Tests
         public void EventNamesAndAdemcoEventsComeFromTheBindingsFile()
         {
             XmlBinaryTranslator translator = new XmlBinaryTranslator();
-            translator.version.SerVersion1();
+            translator.version.SetVersion1();
 
             List<string> names = translator.getEventNames();
             List<KeyValueItem> ademco = translator.getAdemcoEvents();
