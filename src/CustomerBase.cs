@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using com.braretec.SoftInstaller;
 
 namespace com.braretec.SoftInstaller
 {

@@ -29,7 +29,7 @@ namespace com.braretec.SoftInstaller {
             PdfWriter.GetInstance(document, new FileStream("\\HelloWorldMultiple.pdf", FileMode.Create));
             document.Open();
             
-            Chapter chapterNoNumber = new Chapter(new Paragraph("Configurazione Ingressi"), 1);
+            Chapter chapter = new Chapter(new Paragraph("Configurazione Ingressi"), 1);
 
             // Seven relative widths, one per header column below; the zone name gets twice the
             // width of the rest.
@@ -37,19 +37,19 @@ namespace com.braretec.SoftInstaller {
             table.SpacingBefore = 10f;
             table.SpacingAfter = 10f;
 
-            PdfPCell cellInTable;
-            string[] cols = {"#", "NomeZona", "IN_SYS_ID", "Funzione", "Modo", "REMOTE_EXC_ID", "REMOTE_AUTOX_ID" };
+            PdfPCell headerCell;
+            string[] headers = {"#", "NomeZona", "IN_SYS_ID", "Funzione", "Modo", "REMOTE_EXC_ID", "REMOTE_AUTOX_ID" };
 
-            foreach (string a in cols) {
-                cellInTable = new PdfPCell();
-                cellInTable.BackgroundColor = BaseColor.LightGray;
-                cellInTable.Phrase = new Phrase(a);
-                table.AddCell(cellInTable);
+            foreach (string header in headers) {
+                headerCell = new PdfPCell();
+                headerCell.BackgroundColor = BaseColor.LightGray;
+                headerCell.Phrase = new Phrase(header);
+                table.AddCell(headerCell);
             }
             // The first row repeats as header on each page the table spans.
             table.HeaderRows = 1;
 
-            string DisabledZone = "";
+            string disabledZones = "";
             // Each input lands either in the table or in the disabled list, never both, so the
             // table keeps input order.
             foreach (INPUT input in conf.InputsConfiguration.Input) {
@@ -57,9 +57,9 @@ namespace com.braretec.SoftInstaller {
                 // gets no row.
                 if (input.IN_SYS_ID.Area == null) {
                     // The list keeps a trailing ", ", for example inputs 3 and 5 give "3, 5, ".
-                    DisabledZone += input.number + ", ";
+                    disabledZones += input.number + ", ";
                 } else if (input.IN_SYS_ID.Area.Length == 0) {// Disabled
-                    DisabledZone += input.number + ", ";
+                    disabledZones += input.number + ", ";
                 } else {
                     table.AddCell(input.number.ToString());
                     table.AddCell(input.IN_NAMES_ID);
@@ -85,13 +85,13 @@ namespace com.braretec.SoftInstaller {
             }
             table.WidthPercentage = 100;
 
-            chapterNoNumber.Add(table);
+            chapter.Add(table);
 
-            chapterNoNumber.Add(new Paragraph("Disabled zones"));
-            chapterNoNumber.Add(new Paragraph(DisabledZone));
+            chapter.Add(new Paragraph("Disabled zones"));
+            chapter.Add(new Paragraph(disabledZones));
 
 
-            document.Add(chapterNoNumber);
+            document.Add(chapter);
             // Closing the document writes out the PDF.
             document.Close();
         }

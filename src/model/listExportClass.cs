@@ -11,12 +11,12 @@ namespace com.braretec.SoftInstaller.model
         /// <summary>
         /// Holds all export records in one list; it stays null until assigned.
         /// </summary>
-        private List<exportClass> _listExort;
+        private List<exportClass> _listExport;
 
         public List<exportClass> ListExort
         {
-            get { return _listExort; }
-            set { _listExort = value; }
+            get { return _listExport; }
+            set { _listExport = value; }
         }
     }
 }
