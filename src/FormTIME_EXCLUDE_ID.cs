@@ -52,11 +52,6 @@ namespace com.braretec.SoftInstaller
             this.numericUpDown_end_day.Value = toBeModified.end_day;
             this.numericUpDown_end_month.Value = toBeModified.end_month;
 
-            this.numericUpDown_start_day.Value = toBeModified.start_day;
-            this.numericUpDown_start_month.Value = toBeModified.start_month;
-            this.numericUpDown_end_day.Value = toBeModified.end_day;
-            this.numericUpDown_end_month.Value = toBeModified.end_month;
-
             // With these set, ShowDialog returns OK or Cancel depending on which button closed the
             // form.
             this.buttonModify.DialogResult = DialogResult.OK;
