@@ -137,8 +137,8 @@ namespace com.braretec.SoftInstaller
             InitializeComponent();
             // The upper bound is exclusive, so the code runs from 1000 to 4999 and always has four
             // digits.
-            int n = random.Next(1000, 5000);
-            textBox1.Text = n.ToString();
+            int code = random.Next(1000, 5000);
+            textBox1.Text = code.ToString();
             this.mainForm = mainForm;
 
             lb1.Text = mainForm.rm.GetString("ERROR_LB1", mainForm.culture) + " =>";
@@ -152,10 +152,9 @@ namespace com.braretec.SoftInstaller
         public void SetErrori()
         {
             tBReport.Text = mainForm.rm.GetString("ERROR_WARNING1", mainForm.culture) + "\r\n" + mainForm.rm.GetString("ERROR_WARNING2", mainForm.culture) + "\r\n\r\n";
-            foreach (string str in this.listaerrori)
+            foreach (string errore in this.listaerrori)
             {
-                TextBox text = this.tBReport;
-                text.Text = text.Text + str + "\r\n";
+                tBReport.Text += errore + "\r\n";
             }
         }
 
