@@ -314,13 +314,13 @@ namespace com.braretec.SoftInstaller
             try
             {
                 // Open a XML serializer to load configuration from an XML file
-                XmlSerializer s = new XmlSerializer(typeof(CustomerBase));
+                XmlSerializer serializer = new XmlSerializer(typeof(CustomerBase));
 
                 // Open file
                 fs = new FileStream(this.customerBaseFilePath, FileMode.Open);
 
                 // Deserialize configuration
-                this.customerBase = (CustomerBase)s.Deserialize(fs);
+                this.customerBase = (CustomerBase)serializer.Deserialize(fs);
             }
             finally
             {
@@ -479,13 +479,13 @@ namespace com.braretec.SoftInstaller
                 if (this.customerBase != null)
                 {
                     // Open a XML serializer to save configuration to an XML file
-                    XmlSerializer s = new XmlSerializer(typeof(CustomerBase));
+                    XmlSerializer serializer = new XmlSerializer(typeof(CustomerBase));
 
                     // Open file
                     fs = new FileStream(this.customerBaseFilePath, FileMode.Create);
 
                     // Serialize configuration
-                    s.Serialize(fs, this.customerBase);
+                    serializer.Serialize(fs, this.customerBase);
                 }
             }
             finally
@@ -589,19 +589,19 @@ namespace com.braretec.SoftInstaller
 
                 if (File.Exists(configurationFilePath))
                 {
-                    SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-                    saveFileDialog1.AddExtension = true;
+                    SaveFileDialog saveFileDialog = new SaveFileDialog();
+                    saveFileDialog.AddExtension = true;
 
                     string extension = this.customerBase.Customer[this.listViewCustomerBase.SelectedIndices[0]].SystemModel.ToString();
                     // The filter uses the model name as extension, lower-cased in the pattern; for
                     // example, model X gives '*.x'. AddExtension appends it when the user types
                     // none.
-                    saveFileDialog1.Filter = extension + " File|*." + extension.ToLower();
+                    saveFileDialog.Filter = extension + " File|*." + extension.ToLower();
 
-                    if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                    if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         // An existing target file is overwritten.
-                        File.Copy( configurationFilePath, saveFileDialog1.FileName, true);
+                        File.Copy( configurationFilePath, saveFileDialog.FileName, true);
                     }
                 }
                 else
@@ -630,14 +630,14 @@ namespace com.braretec.SoftInstaller
                 // Import only replaces the file of a customer whose configuration already exists.
                 if (File.Exists(configurationFilePath))
                 {
-                    OpenFileDialog openFileDialog1 = new OpenFileDialog();
+                    OpenFileDialog openFileDialog = new OpenFileDialog();
                     string extension = this.customerBase.Customer[this.listViewCustomerBase.SelectedIndices[0]].SystemModel.ToString();
-                    openFileDialog1.Filter = extension + " File|*." + extension.ToLower();
+                    openFileDialog.Filter = extension + " File|*." + extension.ToLower();
 
-                    if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                    if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         // The chosen file replaces the stored configuration outright.
-                        File.Copy( openFileDialog1.FileName, configurationFilePath, true);
+                        File.Copy( openFileDialog.FileName, configurationFilePath, true);
                     }
                 }
                 else

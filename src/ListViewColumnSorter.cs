@@ -50,19 +50,19 @@ namespace com.braretec.SoftInstaller
         /// </summary>
         private int place(ListViewItem item)
         {
-            object n;
-            if (!addedAt.TryGetValue(item, out n))
+            object position;
+            if (!addedAt.TryGetValue(item, out position))
             {
                 for (int i = 0; i < item.ListView.Items.Count; i++)
                 {
-                    if (!addedAt.TryGetValue(item.ListView.Items[i], out n))
+                    if (!addedAt.TryGetValue(item.ListView.Items[i], out position))
                     {
                         addedAt.Add(item.ListView.Items[i], added++);
                     }
                 }
-                addedAt.TryGetValue(item, out n);
+                addedAt.TryGetValue(item, out position);
             }
-            return (int)n;
+            return (int)position;
         }
 
         public int SortColumn

@@ -59,7 +59,7 @@ namespace com.braretec.SoftInstaller
             labelRequiredParameterNote.Text = "* " + mainForm.rm.GetString("CUST_ESSENTIAL_PARAMETERS", mainForm.culture);
         }
 
-        public NewCustomerForm(Customer toBeModifed, MainForm mainForm)
+        public NewCustomerForm(Customer toBeModified, MainForm mainForm)
         {
             create = false;
             this.mainForm = mainForm;
@@ -70,14 +70,14 @@ namespace com.braretec.SoftInstaller
             //Load System Models
             this.loadSystemModels();
 
-            this.textBoxCustomerName.Text = toBeModifed.Name;
-            this.textBoxAddress.Text = toBeModifed.Address;
-            this.textBoxSystemPhone.Text = toBeModifed.SystemPhone;
-            this.textBoxPassword.Text = toBeModifed.Password;
-            this.textBoxNote.Text = toBeModifed.Note;
+            this.textBoxCustomerName.Text = toBeModified.Name;
+            this.textBoxAddress.Text = toBeModified.Address;
+            this.textBoxSystemPhone.Text = toBeModified.SystemPhone;
+            this.textBoxPassword.Text = toBeModified.Password;
+            this.textBoxNote.Text = toBeModified.Note;
             // Works only after loadSystemModels has bound the list, because the match is by
             // ValueMember.
-            this.comboBoxSystemModel.SelectedValue = toBeModifed.SystemModel;
+            this.comboBoxSystemModel.SelectedValue = toBeModified.SystemModel;
             // Disabled, yet still read on OK, so an edited customer keeps its model.
             this.comboBoxSystemModel.Enabled = false;
         }

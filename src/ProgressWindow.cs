@@ -28,7 +28,7 @@ namespace com.braretec.SoftInstaller {
         /// The section that startVariable counts against. Only startVariableSection sets it, so a
         /// section must be started before its items.
         /// </summary>
-        private string currentSession;
+        private string currentSection;
         private string action;
         /// <summary>
         /// Starts false, so the first click ticks every item.
@@ -110,16 +110,16 @@ namespace com.braretec.SoftInstaller {
                 this.listViewComunicatorProgress.Items.Add(item);
             }
         }
-        public void startVariableSection(string variableSessionName, int variableCount)
+        public void startVariableSection(string sectionName, int variableCount)
         {
-            currentSession = variableSessionName;
+            currentSection = sectionName;
             // Starting a section name again resets its counter rather than adding a second row.
-            transferTotal[variableSessionName] = variableCount;
-            transferCount[variableSessionName] = 0;
+            transferTotal[sectionName] = variableCount;
+            transferCount[sectionName] = 0;
             reloadProgressListView();
         }
 
-        public void endVariableSection(String variableSessionName)
+        public void endVariableSection(String sectionName)
         {
         }
 
@@ -128,7 +128,7 @@ namespace com.braretec.SoftInstaller {
             this.totalCurrent = totalBytes;
             // Counted when an item starts, not when it ends, so the row includes the item still in
             // transfer.
-            transferCount[currentSession] = transferCount[currentSession] + 1;
+            transferCount[currentSection]++;
             reloadProgressListView();
         }
 
@@ -137,7 +137,7 @@ namespace com.braretec.SoftInstaller {
             label1.Text = mainForm.rm.GetString("PROGRESS_WND_TRANSFER_PROGRESS_MSG", mainForm.culture) + " " + progressBytes + " / " + this.totalCurrent + " bytes...";
             // Rounded up to a whole percent: 150 of 400 bytes gives 37.5, shown as 38. An item of
             // no bytes is complete.
-            progressBar1.Value = this.totalCurrent == 0 ? 100 : (int)Math.Ceiling((double)progressBytes / (double)this.totalCurrent * 100);
+            progressBar1.Value = this.totalCurrent == 0 ? 100 : (int)Math.Ceiling((double)progressBytes / this.totalCurrent * 100);
             // Forces an immediate repaint so the bar moves while events keep arriving.
             progressBar1.Update();
 

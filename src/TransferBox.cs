@@ -25,18 +25,18 @@ namespace com.braretec.SoftInstaller
             this.label_progress.Text = mainForm.rm.GetString("PROGRESS_WND_TRANSFER_PROGRESS_MSG", mainForm.culture);
         }
 
-        public void start(int n)
+        public void start(int totalBytes)
         {
-            this.total = n;
+            this.total = totalBytes;
             // The bar counts bytes, so update can pass the bytes read as they are.
-            this.progressBar1.Maximum = n;
+            this.progressBar1.Maximum = totalBytes;
             this.progressBar1.Value = 0;
         }
 
-        public void update(int n)
+        public void update(int bytesRead)
         {
-            this.label_progress.Text = mainForm.rm.GetString("PROGRESS_WND_TRANSFER_PROGRESS_MSG", mainForm.culture) + " " + n + " / " + this.total + " bytes...";
-            this.progressBar1.Value = n;
+            this.label_progress.Text = mainForm.rm.GetString("PROGRESS_WND_TRANSFER_PROGRESS_MSG", mainForm.culture) + " " + bytesRead + " / " + this.total + " bytes...";
+            this.progressBar1.Value = bytesRead;
         }
     }
 }

@@ -32,9 +32,9 @@ namespace com.braretec.SoftInstaller
             FileStream fs = null;
             try
             {
-                XmlSerializer s = new XmlSerializer(typeof(CustomerBase));
+                XmlSerializer serializer = new XmlSerializer(typeof(CustomerBase));
                 fs = new FileStream(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Settings.Default.CustomerBaseFilePath, FileMode.Open);
-                this.customerBase = (CustomerBase)s.Deserialize(fs);
+                this.customerBase = (CustomerBase)serializer.Deserialize(fs);
             }
             finally
             {
