@@ -58,7 +58,7 @@ public enum IN_FUNCTION_ID {
 }
 
 // L'ordine numerico deve seguire le etichette NC, NA, FILTERED, BALANCED, DISABLED di
-// loadConfigurationSettings (MainForm.2.cs).
+// loadConfigurationSettings (MainForm.LoadConfiguration.cs).
 
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
