@@ -103,9 +103,8 @@ namespace com.braretec.SoftInstaller
                         configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input = xx.ToArray();
                     }
                 }
-                // A value of 0 is CheckState.Unchecked: the box is being checked, so the input
-                // number is added.
-                if ((int)e.CurrentValue == 0)
+                // The box is being checked, so the input number is added.
+                if (e.CurrentValue == CheckState.Unchecked)
                 {
                     // Both null and empty arrays start a new one-element array.
                     if (configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input == null)
@@ -159,7 +158,7 @@ namespace com.braretec.SoftInstaller
                         configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input = xx.ToArray();
                     }
                 }
-                if ((int)e.CurrentValue == 0)
+                if (e.CurrentValue == CheckState.Unchecked)
                 {
                     if (configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input == null)
                     {
@@ -351,7 +350,7 @@ namespace com.braretec.SoftInstaller
             }
             else
             {
-                return (int)Math.Floor((double)(inputNum - inputOffset - 1) % 8);//in with extin
+                return (inputNum - inputOffset - 1) % 8;//in with extin
             }
         }
 
@@ -527,10 +526,9 @@ namespace com.braretec.SoftInstaller
             }
             else
             {
-                // The division is done on integers before the cast, so Math.Floor has no effect.
                 // For example, on an S840, input 17 gives (17 - 8 - 1) / 8 = 1, which is the
                 // second expansion board.
-                int index = (int)Math.Floor((double)((inputNum - inputOffset - 1) / 8));
+                int index = (inputNum - inputOffset - 1) / 8;
                 return configuration.Devices.EXTINPUT_IDs.EXTINPUT_ID[index].enabled;
             }
         }
@@ -587,7 +585,7 @@ namespace com.braretec.SoftInstaller
             }
             else
             {
-                int index = (int)Math.Floor((double)((outputNum - outputOffset - 1) / 3));
+                int index = (outputNum - outputOffset - 1) / 3;
                 return configuration.Devices.EXTOUTPUT_IDs.EXTOUTPUT_ID[index].enabled;
             }
         }
@@ -799,7 +797,7 @@ namespace com.braretec.SoftInstaller
                     refresh = true;
                     // Splits the stored seconds into minutes and seconds. For example, 135 gives 2
                     // minutes and 15 seconds; the division is integer.
-                    numericUpDown_OUT_TIME_ID_minutes.Value = (int)Math.Floor((double)(configuration.Areas.Area[comboBox_OUT_TIME_ID_Areas.SelectedIndex].OUT_TIME_ID / 60));
+                    numericUpDown_OUT_TIME_ID_minutes.Value = configuration.Areas.Area[comboBox_OUT_TIME_ID_Areas.SelectedIndex].OUT_TIME_ID / 60;
                     numericUpDown_OUT_TIME_ID_seconds.Value = configuration.Areas.Area[comboBox_OUT_TIME_ID_Areas.SelectedIndex].OUT_TIME_ID % 60;
                 }
                 finally
@@ -848,7 +846,7 @@ namespace com.braretec.SoftInstaller
                         configuration.Devices.Remotekeys.Remotekey[comboBoxRemoteKeys.SelectedIndex].RKEY_PART_ID.Program = xx.ToArray();
                     }
                 }
-                if ((int)e.CurrentValue == 0)
+                if (e.CurrentValue == CheckState.Unchecked)
                 {
                     if (configuration.Devices.Remotekeys.Remotekey[comboBoxRemoteKeys.SelectedIndex].RKEY_PART_ID.Program == null)
                     {

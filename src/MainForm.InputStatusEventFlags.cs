@@ -100,7 +100,7 @@ namespace com.braretec.SoftInstaller
                                 {
                                     // Input i maps to bit i % 8 of byte i / 8, so input 13 is byte
                                     // 1, bit 5, mask 32.
-                                    int byteNum = (int)Math.Floor((double)i / 8);
+                                    int byteNum = i / 8;
                                     int bitNumber = i % 8;
                                     // Open is tested before tamper, so an input flagged in both
                                     // ZONES_OPEN and ZONES_TAMPER shows as open. ZONES_ACTIVE_OPEN

@@ -105,9 +105,7 @@ namespace com.braretec.SoftInstaller
                 comboBox_OUT_FUNCT_ID.DataSource = outFunctIdItems;
                 comboBox_OUT_FUNCT_ID.DisplayMember = "displayName";
                 comboBox_OUT_FUNCT_ID.ValueMember = "value";
-                // The stored value is cast to the enum so that it compares equal to the enum
-                // values used as ValueMember.
-                comboBox_OUT_FUNCT_ID.SelectedValue = (OUT_FUNCT_ID)configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_FUNCT_ID;
+                comboBox_OUT_FUNCT_ID.SelectedValue = configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_FUNCT_ID;
 
                 // Carica i dati di OUT_WHEN_ID
                 BindingList<KeyValueItem> outWhenIdItems = new BindingList<KeyValueItem>();
@@ -120,7 +118,7 @@ namespace com.braretec.SoftInstaller
                 comboBox_OUT_WHEN_ID.DataSource = outWhenIdItems;
                 comboBox_OUT_WHEN_ID.DisplayMember = "displayName";
                 comboBox_OUT_WHEN_ID.ValueMember = "value";
-                comboBox_OUT_WHEN_ID.SelectedValue = (OUT_WHEN_ID)configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_WHEN_ID;
+                comboBox_OUT_WHEN_ID.SelectedValue = configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_WHEN_ID;
 
                 // Carica i dati di OUT_MODE_ID
                 BindingList<KeyValueItem> outModeIdItems = new BindingList<KeyValueItem>();
@@ -133,7 +131,7 @@ namespace com.braretec.SoftInstaller
                 comboBox_OUT_MODE_ID.DataSource = outModeIdItems;
                 comboBox_OUT_MODE_ID.DisplayMember = "displayName";
                 comboBox_OUT_MODE_ID.ValueMember = "value";
-                comboBox_OUT_MODE_ID.SelectedValue = (OUT_MODE_ID)configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_MODE_ID;
+                comboBox_OUT_MODE_ID.SelectedValue = configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_MODE_ID;
 
                 // Carica i dati di OUT_NAMES_ID
                 textBox_OUT_NAMES_ID.Text = configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_NAMES_ID;
@@ -149,17 +147,17 @@ namespace com.braretec.SoftInstaller
                 comboBox_OUT_POL_ID.DataSource = outPolIdItems;
                 comboBox_OUT_POL_ID.DisplayMember = "displayName";
                 comboBox_OUT_POL_ID.ValueMember = "value";
-                comboBox_OUT_POL_ID.SelectedValue = (OUT_POL_ID)configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_POL_ID;
+                comboBox_OUT_POL_ID.SelectedValue = configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_POL_ID;
 
                 // Carica i dati di OUT_DELAY_ID
-                numericUpDown_OUT_DELAY_ID_minutes.Value = (Int32)Math.Floor((Double)(configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_DELAY_ID / 60));
+                numericUpDown_OUT_DELAY_ID_minutes.Value = configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_DELAY_ID / 60;
                 // The stored delay is a total in seconds, split into minutes and seconds. For
                 // example, 125 becomes 2 minutes and 5 seconds. Both parts must fit the ranges of
                 // their NumericUpDown controls, or setting Value throws.
                 numericUpDown_OUT_DELAY_ID_seconds.Value = configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_DELAY_ID % 60;
 
                 // Carica i dati di OUT_LASTING_ID
-                numericUpDown_OUT_LASTING_ID_minutes.Value = (Int32)Math.Floor((Double)(configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_LASTING_ID / 60));
+                numericUpDown_OUT_LASTING_ID_minutes.Value = configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_LASTING_ID / 60;
                 // The same split into minutes and seconds applies to the lasting time. For
                 // example, 61 becomes 1 minute and 1 second.
                 numericUpDown_OUT_LASTING_ID_seconds.Value = configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_LASTING_ID % 60;
@@ -182,7 +180,7 @@ namespace com.braretec.SoftInstaller
                 // When OUT_INPUT_ID is not specified, the combo shows the "----" entry rather than
                 // whatever value OUT_INPUT_ID happens to hold.
                 if (configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_INPUT_IDSpecified)
-                    comboBox_OUT_INPUT_ID.SelectedValue = (Int32)configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_INPUT_ID;
+                    comboBox_OUT_INPUT_ID.SelectedValue = configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_INPUT_ID;
                 else
                     comboBox_OUT_INPUT_ID.SelectedIndex = 0;
 
@@ -224,7 +222,7 @@ namespace com.braretec.SoftInstaller
                 refresh = true;
 
                 // Carica i dati di ADEMCO_ON_ID
-                checkBox_ADEMCO_ON_ID.Checked = (Boolean)configuration.Modem.ADEMCO_ON_ID;
+                checkBox_ADEMCO_ON_ID.Checked = configuration.Modem.ADEMCO_ON_ID;
 
                 // Carica i dati di ADEMCO_ID_ID
                 textBox_ADEMCO_ID_ID.Text = configuration.Modem.ADEMCO_ID_ID;
@@ -317,7 +315,7 @@ namespace com.braretec.SoftInstaller
                 numericUpDown_RINGS_ID.Value = configuration.Modem.RINGS_ID;
 
                 // Carica i dati di CALLBACK_ID
-                checkBox_CALLBACK_ID.Checked = (Boolean)configuration.Modem.CALLBACK_ID;
+                checkBox_CALLBACK_ID.Checked = configuration.Modem.CALLBACK_ID;
 
                 // Carica i dati di V_WAITREPLY_ID
                 numericUpDown_V_WAITREPLY_ID.Value = configuration.VocalSynthesis.V_WAITREPLY_ID;
@@ -703,7 +701,7 @@ namespace com.braretec.SoftInstaller
                 }
 
                 // Effettua il refresh dell'ingresso
-                loadConfigurationInputs((Int32)listBoxInputs.SelectedValue - 1 + 1);
+                loadConfigurationInputs((Int32)listBoxInputs.SelectedValue);
             }
         }
 

@@ -713,9 +713,8 @@ count++;
 				}
 
 				// IN_TIMES_ID is stored as whole seconds and shown split into minutes and seconds.
-				// The division is integer division, so Math.Floor has nothing left to round. For
-				// example, 125 gives 2 minutes and 5 seconds.
-				numericUpDown_IN_TIMES_ID_minutes.Value = (int) Math.Floor((double)(configuration.InputsConfiguration.Input[inputNumber - 1].IN_TIMES_ID / 60));
+				// For example, 125 gives 2 minutes and 5 seconds.
+				numericUpDown_IN_TIMES_ID_minutes.Value = configuration.InputsConfiguration.Input[inputNumber - 1].IN_TIMES_ID / 60;
 				numericUpDown_IN_TIMES_ID_seconds.Value = configuration.InputsConfiguration.Input[inputNumber - 1].IN_TIMES_ID % 60;
 
 				if (configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_IDSpecified == true)
@@ -725,8 +724,8 @@ count++;
 					// IN_ANDS_ID is 1-based, so AND group n is read from Ands.And[n - 1]. Its
 					// IN_ANDTIME_ID is split into minutes and seconds the same way as IN_TIMES_ID,
 					// so 61 gives 1 minute and 1 second.
-					numericUpDown_IN_ANDTIME_ID_minutes.Value = (int)Math.Floor((double)(configuration.Ands.And[configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_ID - 1].IN_ANDTIME_ID / 60));
-					numericUpDown_IN_ANDTIME_ID_seconds.Value = (int)(configuration.Ands.And[configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_ID - 1].IN_ANDTIME_ID % 60);
+					numericUpDown_IN_ANDTIME_ID_minutes.Value = configuration.Ands.And[configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_ID - 1].IN_ANDTIME_ID / 60;
+					numericUpDown_IN_ANDTIME_ID_seconds.Value = configuration.Ands.And[configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_ID - 1].IN_ANDTIME_ID % 60;
 				}
 				else
 				{

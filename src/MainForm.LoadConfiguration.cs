@@ -32,13 +32,13 @@ namespace com.braretec.SoftInstaller {
                 // OUT_TIME_ID is stored in seconds and split into minutes and seconds. For
                 // example, 135 gives 2 minutes and 15 seconds. The integer division already drops
                 // the remainder.
-                numericUpDown_OUT_TIME_ID_minutes.Value = (int) Math.Floor((decimal) (int) (configuration.Areas.Area[comboBox_OUT_TIME_ID_Areas.SelectedIndex].OUT_TIME_ID / 60));
-                numericUpDown_OUT_TIME_ID_seconds.Value = (int) (configuration.Areas.Area[comboBox_OUT_TIME_ID_Areas.SelectedIndex].OUT_TIME_ID % 60);
+                numericUpDown_OUT_TIME_ID_minutes.Value = configuration.Areas.Area[comboBox_OUT_TIME_ID_Areas.SelectedIndex].OUT_TIME_ID / 60;
+                numericUpDown_OUT_TIME_ID_seconds.Value = configuration.Areas.Area[comboBox_OUT_TIME_ID_Areas.SelectedIndex].OUT_TIME_ID % 60;
 
                 // ALARM_TIME_ID gets the same split into minutes and seconds. For example, 200
                 // gives 3 and 20.
-                numericUpDown_ALARM_TIME_ID_minutes.Value = (int) Math.Floor((decimal) (int) (configuration.Settings.ALARM_TIME_ID / 60));
-                numericUpDown_ALARM_TIME_ID_seconds.Value = (int) (configuration.Settings.ALARM_TIME_ID % 60);
+                numericUpDown_ALARM_TIME_ID_minutes.Value = configuration.Settings.ALARM_TIME_ID / 60;
+                numericUpDown_ALARM_TIME_ID_seconds.Value = configuration.Settings.ALARM_TIME_ID % 60;
 
                 numericUpDown_SIRENATODO_ID.Value = configuration.Settings.SIRENATODO_ID;
                 checkBox_TEST_MODE_ID.Checked = configuration.Settings.TEST_MODE_ID;
@@ -527,11 +527,11 @@ namespace com.braretec.SoftInstaller {
 								
 				// GROUP_TIMES_ID is in minutes and is split into hours and minutes. For example,
 				// 90 gives 1 hour and 30 minutes.
-				numericUpDown_GROUP_TIMES_ID_A_hours.Value = (decimal) (int) Math.Floor((decimal) (int)(configuration.Areas.Area[areaNumber - 1].SlaveZones.SlaveZone[0].GROUP_TIMES_ID / 60));
-				numericUpDown_GROUP_TIMES_ID_A_minutes.Value = (decimal) (int) (configuration.Areas.Area[areaNumber - 1].SlaveZones.SlaveZone[0].GROUP_TIMES_ID % 60);
+				numericUpDown_GROUP_TIMES_ID_A_hours.Value = configuration.Areas.Area[areaNumber - 1].SlaveZones.SlaveZone[0].GROUP_TIMES_ID / 60;
+				numericUpDown_GROUP_TIMES_ID_A_minutes.Value = configuration.Areas.Area[areaNumber - 1].SlaveZones.SlaveZone[0].GROUP_TIMES_ID % 60;
 
-				numericUpDown_GROUP_TIMES_ID_B_hours.Value = (decimal) (int) Math.Floor((decimal) (int)(configuration.Areas.Area[areaNumber - 1].SlaveZones.SlaveZone[1].GROUP_TIMES_ID / 60));
-				numericUpDown_GROUP_TIMES_ID_B_minutes.Value = (decimal) (int) (configuration.Areas.Area[areaNumber - 1].SlaveZones.SlaveZone[1].GROUP_TIMES_ID % 60);
+				numericUpDown_GROUP_TIMES_ID_B_hours.Value = configuration.Areas.Area[areaNumber - 1].SlaveZones.SlaveZone[1].GROUP_TIMES_ID / 60;
+				numericUpDown_GROUP_TIMES_ID_B_minutes.Value = configuration.Areas.Area[areaNumber - 1].SlaveZones.SlaveZone[1].GROUP_TIMES_ID % 60;
             }
             finally {
                 checkedListBox_PROGRAMS_ID.EndUpdate();

@@ -765,8 +765,8 @@ namespace com.braretec.SoftInstaller
                     {
                         // Output i sits in byte i / 8, bit i % 8. For example, output 10 is byte
                         // 1, bit 2 (mask 0x04).
-                        int indexByte = (int)System.Math.Floor(i / 8.0);
-                        int indexBit = (int) i % 8;
+                        int indexByte = i / 8;
+                        int indexBit = i % 8;
 
                         ListViewItem lvi = new ListViewItem(configuration.OutputsConfiguration.Output[i].OUT_NAMES_ID);
 
@@ -822,7 +822,7 @@ namespace com.braretec.SoftInstaller
 
                     for (int i = 0; i < configuration.Config.MAX_OUTPUTS; i++)
                     {
-                        int indexByte = (int)System.Math.Floor(i / 8.0);
+                        int indexByte = i / 8;
                         int indexBit = (int)i % 8;
 
                         if ((status["OUTPUTS_STATUS"][indexByte] & (int)System.Math.Pow(2.0, indexBit)) != 0)

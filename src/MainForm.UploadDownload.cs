@@ -23,8 +23,8 @@ namespace com.braretec.SoftInstaller
 		private void pBoxClick(int bding, TextBox tb) {
 
 
-			// Devices of type 0 or UNKNOWN cannot be bound, and no dialog is shown for them.
-			if ((int)configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].EXPRS_DEVICES == 0 || configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].EXPRS_DEVICES == EXPRS_DEVICES.UNKNOWN) {
+			// Devices of type NODEVICE or UNKNOWN cannot be bound, and no dialog is shown for them.
+			if (configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].EXPRS_DEVICES == EXPRS_DEVICES.NODEVICE || configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].EXPRS_DEVICES == EXPRS_DEVICES.UNKNOWN) {
 				return;
 			}
 
@@ -146,7 +146,6 @@ namespace com.braretec.SoftInstaller
                 // stood just before that fetch.
                 if (selectedSectionNames.Contains("EXPRS"))
                 {
-                    wirelessTemp = null;
                     wirelessTemp = (wireless)CloneObject(configuration.WirelessConfiguration);
                 }
 
@@ -691,7 +690,7 @@ namespace com.braretec.SoftInstaller
 			XmlTextWriter Xtw = new XmlTextWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + "language//language_cfg.xml", null);
 			Xtw.Formatting = Formatting.Indented;
 			Xtw.WriteStartElement("language");
-			Xtw.WriteElementString("id", (4).ToString());
+			Xtw.WriteElementString("id", "4");
 			Xtw.Close();
 
 			// The message is shown after the file is written. This handler does not change
@@ -703,7 +702,7 @@ namespace com.braretec.SoftInstaller
 			XmlTextWriter Xtw = new XmlTextWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + "language//language_cfg.xml", null);
 			Xtw.Formatting = Formatting.Indented;
 			Xtw.WriteStartElement("language");
-			Xtw.WriteElementString("id", (5).ToString());
+			Xtw.WriteElementString("id", "5");
 			Xtw.Close();
 
 			MessageBox.Show(rm.GetString("MENU_LINGUA_MESSAGEBOX",culture));
@@ -713,7 +712,7 @@ namespace com.braretec.SoftInstaller
 			XmlTextWriter Xtw = new XmlTextWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + "language//language_cfg.xml", null);
 			Xtw.Formatting = Formatting.Indented;
 			Xtw.WriteStartElement("language");
-			Xtw.WriteElementString("id", (6).ToString());
+			Xtw.WriteElementString("id", "6");
 			Xtw.Close();
 
 			MessageBox.Show(rm.GetString("MENU_LINGUA_MESSAGEBOX",culture));
@@ -723,7 +722,7 @@ namespace com.braretec.SoftInstaller
 			XmlTextWriter Xtw = new XmlTextWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + "language//language_cfg.xml", null);
 			Xtw.Formatting = Formatting.Indented;
 			Xtw.WriteStartElement("language");
-			Xtw.WriteElementString("id", (7).ToString());
+			Xtw.WriteElementString("id", "7");
 			Xtw.Close();
 
 			MessageBox.Show(rm.GetString("MENU_LINGUA_MESSAGEBOX",culture));
@@ -733,7 +732,7 @@ namespace com.braretec.SoftInstaller
 			XmlTextWriter Xtw = new XmlTextWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + "language//language_cfg.xml", null);
 			Xtw.Formatting = Formatting.Indented;
 			Xtw.WriteStartElement("language");
-			Xtw.WriteElementString("id", (8).ToString());
+			Xtw.WriteElementString("id", "8");
 			Xtw.Close();
 
 			MessageBox.Show(rm.GetString("MENU_LINGUA_MESSAGEBOX",culture));

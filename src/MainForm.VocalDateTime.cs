@@ -526,7 +526,7 @@ public partial class MainForm : System.Windows.Forms.Form
 			timer_DateTimeFromPC.Enabled = true;
 			// TIMECORRECT_ID is in seconds and is split into minutes and seconds; for example 125
 			// gives 2 minutes and 5 seconds. Integer division already truncates before the floor.
-			numericUpDown_TIMECORRECT_ID_Minutes.Value = (int)Math.Floor((double)(configuration.Settings.TIMECORRECT_ID / 60));
+			numericUpDown_TIMECORRECT_ID_Minutes.Value = configuration.Settings.TIMECORRECT_ID / 60;
 			numericUpDown_TIMECORRECT_ID_Seconds.Value = configuration.Settings.TIMECORRECT_ID % 60;
 		}
 		finally

@@ -172,14 +172,14 @@ namespace com.braretec.SoftInstaller {
 
                 // IN_TIMES_ID is in seconds and is split into minutes and seconds. For example,
                 // 125 becomes 2 minutes and 5 seconds. The AND time below uses the same split.
-                this.numericUpDown_IN_TIMES_ID_minutesR.Value = (int)Math.Floor((double)(this.configuration.InputsConfiguration.Input[inputNumber - 1].IN_TIMES_ID / 60));
+                this.numericUpDown_IN_TIMES_ID_minutesR.Value = this.configuration.InputsConfiguration.Input[inputNumber - 1].IN_TIMES_ID / 60;
                 this.numericUpDown_IN_TIMES_ID_secondsR.Value = this.configuration.InputsConfiguration.Input[inputNumber - 1].IN_TIMES_ID % 60;
 
                 if (this.configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_IDSpecified) {
                     this.comboBox_IN_ANDS_IDR.SelectedValue = this.configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_ID;
                     // The AND time belongs to the group, not the input, so every input in AND
                     // group n shows the time of Ands.And[n - 1].
-                    this.numericUpDown_IN_ANDTIME_ID_minutesR.Value = (int)Math.Floor((double)(this.configuration.Ands.And[this.configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_ID - 1].IN_ANDTIME_ID / 60));
+                    this.numericUpDown_IN_ANDTIME_ID_minutesR.Value = this.configuration.Ands.And[this.configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_ID - 1].IN_ANDTIME_ID / 60;
                     this.numericUpDown_IN_ANDTIME_ID_secondsR.Value = this.configuration.Ands.And[this.configuration.InputsConfiguration.Input[inputNumber - 1].IN_ANDS_ID - 1].IN_ANDTIME_ID % 60;
                 }
                 else {

@@ -547,11 +547,11 @@ namespace com.braretec.SoftInstaller
                                 // automatic programs. A parsed 3.1 still gets 8.
                                 if (version > 3.1)
                                 {
-                                    translator.version.MAX_PROGRAMS = (int)9; // ci possono essere programmi automatici
+                                    translator.version.MAX_PROGRAMS = 9; // ci possono essere programmi automatici
                                 }
                                 else
                                 {
-                                    translator.version.MAX_PROGRAMS = (int)8;
+                                    translator.version.MAX_PROGRAMS = 8;
                                 }
                                 // From 4.0, NUM_VERSION is clamped to 4, overwriting the value
                                 // stored above: 4.2 first stores 4.2 and then 4.
@@ -845,13 +845,13 @@ namespace com.braretec.SoftInstaller
 
                 // The same 3.1 threshold for program count is used as in the connection handler,
                 // here taken from the stored NUM_VERSION.
-                if (configuration.Config.NUM_VERSION > (decimal)3.1) // firmware maggiore del 3.1
+                if (configuration.Config.NUM_VERSION > 3.1m) // firmware maggiore del 3.1
                 {
-                    translator.version.MAX_PROGRAMS = (int)9; // ci possono essere programmi automatici
+                    translator.version.MAX_PROGRAMS = 9; // ci possono essere programmi automatici
                 }
                 else
                 {
-                    translator.version.MAX_PROGRAMS = (int)8;
+                    translator.version.MAX_PROGRAMS = 8;
                 }
 
                 reloadComboPrograms();
