@@ -90,17 +90,17 @@ namespace com.braretec.SoftInstaller
                     }
                     else
                     {
-                        List<int> xx = new List<int>();
-                        foreach (int i in configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input)
+                        List<int> inputs = new List<int>();
+                        foreach (int input in configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input)
                         {
                             // Removes every entry equal to this item's input number, so duplicates
                             // are removed as well.
-                            if (i != (int)((KeyValueItem)checkedListBox_GROUP_ID_ZoneA.Items[e.Index]).value)
+                            if (input != (int)((KeyValueItem)checkedListBox_GROUP_ID_ZoneA.Items[e.Index]).value)
                             {
-                                xx.Add(i);
+                                inputs.Add(input);
                             }
                         }
-                        configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input = xx.ToArray();
+                        configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input = inputs.ToArray();
                     }
                 }
                 // The box is being checked, so the input number is added.
@@ -119,13 +119,13 @@ namespace com.braretec.SoftInstaller
                     {
                         // Copies the array into one that is one slot longer and puts the new input
                         // last. For example, {3, 7} plus 5 gives {3, 7, 5}.
-                        int[] xx = new int[configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input.Length + 1];
-                        for (int i = 0; i < xx.Length - 1; i++)
+                        int[] inputs = new int[configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input.Length + 1];
+                        for (int i = 0; i < inputs.Length - 1; i++)
                         {
-                            xx[i] = configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input[i];
+                            inputs[i] = configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input[i];
                         }
-                        xx[xx.Length - 1] = (int)((KeyValueItem)checkedListBox_GROUP_ID_ZoneA.Items[e.Index]).value;
-                        configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input = xx;
+                        inputs[inputs.Length - 1] = (int)((KeyValueItem)checkedListBox_GROUP_ID_ZoneA.Items[e.Index]).value;
+                        configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[0].Input = inputs;
                     }
                 }
             }
@@ -147,15 +147,15 @@ namespace com.braretec.SoftInstaller
 
                     else
                     {
-                        List<int> xx = new List<int>();
-                        foreach (int i in configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input)
+                        List<int> inputs = new List<int>();
+                        foreach (int input in configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input)
                         {
-                            if (i != (int)((KeyValueItem)checkedListBox_GROUP_ID_ZoneB.Items[e.Index]).value)
+                            if (input != (int)((KeyValueItem)checkedListBox_GROUP_ID_ZoneB.Items[e.Index]).value)
                             {
-                                xx.Add(i);
+                                inputs.Add(input);
                             }
                         }
-                        configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input = xx.ToArray();
+                        configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input = inputs.ToArray();
                     }
                 }
                 if (e.CurrentValue == CheckState.Unchecked)
@@ -170,13 +170,13 @@ namespace com.braretec.SoftInstaller
                     }
                     else
                     {
-                        int[] xx = new int[configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input.Length + 1];
-                        for (int i = 0; i < xx.Length - 1; i++)
+                        int[] inputs = new int[configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input.Length + 1];
+                        for (int i = 0; i < inputs.Length - 1; i++)
                         {
-                            xx[i] = configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input[i];
+                            inputs[i] = configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input[i];
                         }
-                        xx[xx.Length - 1] = (int)((KeyValueItem)checkedListBox_GROUP_ID_ZoneB.Items[e.Index]).value;
-                        configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input = xx;
+                        inputs[inputs.Length - 1] = (int)((KeyValueItem)checkedListBox_GROUP_ID_ZoneB.Items[e.Index]).value;
+                        configuration.Areas.Area[comboBoxAreas.SelectedIndex].SlaveZones.SlaveZone[1].Input = inputs;
                     }
                 }
             }
@@ -839,11 +839,11 @@ namespace com.braretec.SoftInstaller
                     }
                     else
                     {
-                        List<int> xx = new List<int>();
-                        xx.AddRange(configuration.Devices.Remotekeys.Remotekey[comboBoxRemoteKeys.SelectedIndex].RKEY_PART_ID.Program);
+                        List<int> programs = new List<int>();
+                        programs.AddRange(configuration.Devices.Remotekeys.Remotekey[comboBoxRemoteKeys.SelectedIndex].RKEY_PART_ID.Program);
                         // List.Remove removes only the first match.
-                        xx.Remove((int)((KeyValueItem)checkedListBox_RKEY_PART_ID.Items[e.Index]).value);
-                        configuration.Devices.Remotekeys.Remotekey[comboBoxRemoteKeys.SelectedIndex].RKEY_PART_ID.Program = xx.ToArray();
+                        programs.Remove((int)((KeyValueItem)checkedListBox_RKEY_PART_ID.Items[e.Index]).value);
+                        configuration.Devices.Remotekeys.Remotekey[comboBoxRemoteKeys.SelectedIndex].RKEY_PART_ID.Program = programs.ToArray();
                     }
                 }
                 if (e.CurrentValue == CheckState.Unchecked)
@@ -865,10 +865,10 @@ namespace com.braretec.SoftInstaller
                     }
                     else
                     {
-                        List<int> xx = new List<int>();
-                        xx.AddRange(configuration.Devices.Remotekeys.Remotekey[comboBoxRemoteKeys.SelectedIndex].RKEY_PART_ID.Program);
-                        xx.Add((int)((KeyValueItem)checkedListBox_RKEY_PART_ID.Items[e.Index]).value);
-                        configuration.Devices.Remotekeys.Remotekey[comboBoxRemoteKeys.SelectedIndex].RKEY_PART_ID.Program = xx.ToArray();
+                        List<int> programs = new List<int>();
+                        programs.AddRange(configuration.Devices.Remotekeys.Remotekey[comboBoxRemoteKeys.SelectedIndex].RKEY_PART_ID.Program);
+                        programs.Add((int)((KeyValueItem)checkedListBox_RKEY_PART_ID.Items[e.Index]).value);
+                        configuration.Devices.Remotekeys.Remotekey[comboBoxRemoteKeys.SelectedIndex].RKEY_PART_ID.Program = programs.ToArray();
                     }
                 }
             }

@@ -13,8 +13,6 @@ using System.IO; // access to files and paths
 // To serialize and deserialize to files
 using System.Xml.Serialization;
 
-// The following allow to create barcodes
-
 using com.braretec.SoftInstaller.Properties; // To use the project resources (Icons and Sounds)
 
 using System.Resources;
@@ -34,18 +32,14 @@ namespace com.braretec.SoftInstaller
             if ((status.ContainsKey("ZONES_OPEN")) && (status.ContainsKey("ZONES_ACTIVE_OPEN")) && (status.ContainsKey("ZONES_TAMPER")))
             {
                 // status bytes will be in charge of checking led status
-                byte[] status1 = null;
-                byte[] status2 = null;
-                byte[] status3 = null;
-
-                status1 = status["ZONES_OPEN"];
-                status2 = status["ZONES_ACTIVE_OPEN"];
-                status3 = status["ZONES_TAMPER"];
-                if ((status1 != null) && (status2 != null) && (status3 != null))
+                byte[] zonesOpen = status["ZONES_OPEN"];
+                byte[] zonesActiveOpen = status["ZONES_ACTIVE_OPEN"];
+                byte[] zonesTamper = status["ZONES_TAMPER"];
+                if ((zonesOpen != null) && (zonesActiveOpen != null) && (zonesTamper != null))
                 {
-                    if (status1.Length >= (int)Math.Ceiling((double)configuration.Config.MAX_INPUT / 8) &&
-                         status2.Length >= (int)Math.Ceiling((double)configuration.Config.MAX_INPUT / 8) &&
-                         status3.Length >= (int)Math.Ceiling((double)configuration.Config.MAX_INPUT / 8))
+                    if (zonesOpen.Length >= (int)Math.Ceiling((double)configuration.Config.MAX_INPUT / 8) &&
+                         zonesActiveOpen.Length >= (int)Math.Ceiling((double)configuration.Config.MAX_INPUT / 8) &&
+                         zonesTamper.Length >= (int)Math.Ceiling((double)configuration.Config.MAX_INPUT / 8))
                     {
                         // Items and columns are cleared first so that each status update rebuilds
                         // the lists instead of appending to them.
@@ -71,15 +65,15 @@ namespace com.braretec.SoftInstaller
                         // green for normal, 2 purple for tamper. Reordering these adds changes
                         // what each state shows.
                         ImageList iList = new ImageList();
-                        Icon icon1 = new Icon(Properties.Resources.IconRed, new Size(16, 16));
-                        Icon icon2 = new Icon(Properties.Resources.IconGreen, new Size(16, 16));
-                        Icon icon3 = new Icon(Properties.Resources.IconPurple, new Size(16, 16));
-                        iList.Images.Add(icon1);
-                        iList.Images.Add(icon2);
-                        iList.Images.Add(icon3);
-                        icon1.Dispose();
-                        icon2.Dispose();
-                        icon3.Dispose();
+                        Icon iconRed = new Icon(Properties.Resources.IconRed, new Size(16, 16));
+                        Icon iconGreen = new Icon(Properties.Resources.IconGreen, new Size(16, 16));
+                        Icon iconPurple = new Icon(Properties.Resources.IconPurple, new Size(16, 16));
+                        iList.Images.Add(iconRed);
+                        iList.Images.Add(iconGreen);
+                        iList.Images.Add(iconPurple);
+                        iconRed.Dispose();
+                        iconGreen.Dispose();
+                        iconPurple.Dispose();
                         // The four lists share one image list; the one of the last update is
                         // released once the new one is set.
                         ImageList oldIList = this.listViewInputsStatus.SmallImageList;
@@ -105,7 +99,7 @@ namespace com.braretec.SoftInstaller
                                     // Open is tested before tamper, so an input flagged in both
                                     // ZONES_OPEN and ZONES_TAMPER shows as open. ZONES_ACTIVE_OPEN
                                     // is only length-checked and never picks an icon.
-                                    if ((status1[byteNum] & (int)Math.Pow(2, bitNumber)) != 0)
+                                    if ((zonesOpen[byteNum] & (int)Math.Pow(2, bitNumber)) != 0)
                                     {      //Open
                                         ListViewItem x = new ListViewItem("", 0);
                                         x.SubItems.Add(configuration.InputsConfiguration.Input[i].IN_NAMES_ID);
@@ -118,7 +112,7 @@ namespace com.braretec.SoftInstaller
                                         else if (96 <= i) listViewInputsStatus4.Items.Add(x);
 
                                     }
-                                    else if ((status3[byteNum] & (int)Math.Pow(2, bitNumber)) != 0)
+                                    else if ((zonesTamper[byteNum] & (int)Math.Pow(2, bitNumber)) != 0)
                                     {           // Tamper
                                         ListViewItem x = new ListViewItem("", 2);
                                         x.SubItems.Add(configuration.InputsConfiguration.Input[i].IN_NAMES_ID);

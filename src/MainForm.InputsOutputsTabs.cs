@@ -62,9 +62,9 @@ namespace com.braretec.SoftInstaller
                     // An item is checked when its area number appears in OUT_SYS_ID.Area. The
                     // break stops the inner loop at the first match, so a duplicate in Area checks
                     // and counts the item only once.
-                    foreach (Int32 t in configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_SYS_ID.Area)
+                    foreach (Int32 area in configuration.OutputsConfiguration.Output[outputNumber - 1].OUT_SYS_ID.Area)
                     {
-                        if ((Int32)((KeyValueItem)checkedListBox_OUT_SYS_ID.Items[j]).value != t)
+                        if ((Int32)((KeyValueItem)checkedListBox_OUT_SYS_ID.Items[j]).value != area)
                             continue;
                             
                         checkedListBox_OUT_SYS_ID.SetItemCheckState(j, CheckState.Checked);
@@ -419,7 +419,7 @@ namespace com.braretec.SoftInstaller
         private void checkedListBox_IN_SYS_ID_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             // Setta il numero dell'ingresso relativo (meno uno per allinearsi con la matrice)
-            Int32 inputNumber = (Int32)listBoxInputs.SelectedValue - 1;
+            Int32 inputIndex = (Int32)listBoxInputs.SelectedValue - 1;
 
             // The checked areas are kept as an array. No areas is stored as null rather than an
             // empty array, and both the null and the empty cases are accepted when an area is
@@ -430,14 +430,14 @@ namespace com.braretec.SoftInstaller
                 if (e.CurrentValue == CheckState.Checked)
                 {
                     // Se l'area è una sola e l'utente ha deselezionato l'area allora bisogna settare null e non un vettore vuoto.
-                    if (configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area.Length == 1)
+                    if (configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area.Length == 1)
                     {
                         // After any change the input is reloaded, so that the function constraints
                         // see the new area count. loadConfigurationInputs takes the 1-based
                         // number.
-                        configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area = null;
+                        configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area = null;
                         listBoxInputs.Refresh();
-                        loadConfigurationInputs(inputNumber + 1);
+                        loadConfigurationInputs(inputIndex + 1);
                     }
                     // Altrimenti il vettore dinamicamente deve essere costruito
                     else
@@ -446,7 +446,7 @@ namespace com.braretec.SoftInstaller
                         System.Collections.Generic.List<Int32> areas_1 = new System.Collections.Generic.List<Int32>();
 
                         // Carica i valori nella lista temporanea
-                        foreach (Int32 n in configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area)
+                        foreach (Int32 n in configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area)
                         {
                             // Every occurrence of the unchecked area number is dropped, so
                             // duplicates are removed together.
@@ -455,32 +455,32 @@ namespace com.braretec.SoftInstaller
                         }
 
                         // Converte la lista in un vettore e lo salva
-                        configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area = areas_1.ToArray();
+                        configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area = areas_1.ToArray();
                         listBoxInputs.Refresh();
-                        loadConfigurationInputs(inputNumber + 1);
+                        loadConfigurationInputs(inputIndex + 1);
                     }
                 }
                 // Spunta
                 else if (e.CurrentValue == CheckState.Unchecked)
                 {
                     // Se il controllo è primario allora bisogna solo creare un vettore da 1 e settare la sezione selezionata
-                    if (configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area == null)
+                    if (configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area == null)
                     {
                         // With no areas yet, the new area becomes the only element.
-                        configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area = new Int32[] { (Int32)((KeyValueItem)checkedListBox_IN_SYS_ID.Items[e.Index]).value };
+                        configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area = new Int32[] { (Int32)((KeyValueItem)checkedListBox_IN_SYS_ID.Items[e.Index]).value };
                         listBoxInputs.Refresh();
-                        loadConfigurationInputs(inputNumber + 1);
+                        loadConfigurationInputs(inputIndex + 1);
                     }
-                    else if (configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area.Length == 0)
+                    else if (configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area.Length == 0)
                     {
-                        configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area = new Int32[] { (Int32)((KeyValueItem)checkedListBox_IN_SYS_ID.Items[e.Index]).value };
+                        configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area = new Int32[] { (Int32)((KeyValueItem)checkedListBox_IN_SYS_ID.Items[e.Index]).value };
                         listBoxInputs.Refresh();
-                        loadConfigurationInputs(inputNumber + 1);
+                        loadConfigurationInputs(inputIndex + 1);
                     }
                     else
                     {
                         // Blocca lo stato se la funzione è ON/OFF SYSTEM e quindi deve obbligatoriamente avere solo una sezione associata
-                        if (configuration.InputsConfiguration.Input[inputNumber].IN_FUNCTION_ID == IN_FUNCTION_ID.ON_OFF_SYSTEM)
+                        if (configuration.InputsConfiguration.Input[inputIndex].IN_FUNCTION_ID == IN_FUNCTION_ID.ON_OFF_SYSTEM)
                         {
                             // For ON_OFF_SYSTEM, setting NewValue back to CurrentValue cancels the
                             // check. This keeps that function limited to a single area.
@@ -489,19 +489,19 @@ namespace com.braretec.SoftInstaller
                         }
 
                         // Crea un vettore temporaneo
-                        Int32[] tempInt = new Int32[configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area.Length + 1];
+                        Int32[] tempInt = new Int32[configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area.Length + 1];
 
                         // Carica i seguenti valori nel nuovo vettore
                         for (Int32 i = 0; i < tempInt.Length - 1; i++)
-                            tempInt[i] = configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area[i];
+                            tempInt[i] = configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area[i];
 
                         // Aggiunge il valore aggiuntivo
                         tempInt[tempInt.Length - 1] = (Int32)((KeyValueItem)checkedListBox_IN_SYS_ID.Items[e.Index]).value;
 
                         // Setta il vettore nella configurazione
-                        configuration.InputsConfiguration.Input[inputNumber].IN_SYS_ID.Area = tempInt;
+                        configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area = tempInt;
                         listBoxInputs.Refresh();
-                        loadConfigurationInputs(inputNumber + 1);
+                        loadConfigurationInputs(inputIndex + 1);
                     }
                 }
             }
@@ -734,22 +734,22 @@ namespace com.braretec.SoftInstaller
             if (!refresh)
             {
                 // Setta il numero dell'ingresso relativo (meno uno per allinearsi con la matrice)
-                Int32 inputNumber = (Int32)listBoxInputs.SelectedValue - 1;
+                Int32 inputIndex = (Int32)listBoxInputs.SelectedValue - 1;
 
                 // Index 0 removes the input from any AND group. Any other index is the group
                 // number, which counts from 1.
                 if (comboBox_IN_ANDS_ID.SelectedIndex == 0)
                 {
-                    configuration.InputsConfiguration.Input[inputNumber].IN_ANDS_IDSpecified = false;
+                    configuration.InputsConfiguration.Input[inputIndex].IN_ANDS_IDSpecified = false;
                 }
                 else
                 {
-                    configuration.InputsConfiguration.Input[inputNumber].IN_ANDS_IDSpecified = true;
-                    configuration.InputsConfiguration.Input[inputNumber].IN_ANDS_ID = comboBox_IN_ANDS_ID.SelectedIndex;
+                    configuration.InputsConfiguration.Input[inputIndex].IN_ANDS_IDSpecified = true;
+                    configuration.InputsConfiguration.Input[inputIndex].IN_ANDS_ID = comboBox_IN_ANDS_ID.SelectedIndex;
                 }
 
                 // Effettua il refresh dell'ingresso
-                loadConfigurationInputs(inputNumber + 1);
+                loadConfigurationInputs(inputIndex + 1);
             }
         }
 
@@ -761,7 +761,7 @@ namespace com.braretec.SoftInstaller
         private void checkedListBox_OUT_SYS_ID_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             // Setta il numero dell'uscita relativa (meno uno per allinearsi con la matrice)
-            Int32 outputNumber = (Int32)listBoxOutputs.SelectedValue - 1;
+            Int32 outputIndex = (Int32)listBoxOutputs.SelectedValue - 1;
 
             // The area list is kept the same way as for inputs: null when there is no area. The
             // output branch has no single-area limit for any function.
@@ -771,14 +771,14 @@ namespace com.braretec.SoftInstaller
                 if (e.CurrentValue == CheckState.Checked)
                 {
                     // Se l'area è una sola e l'utente ha deselezionato l'area allora bisogna settare null e non un vettore vuoto.
-                    if (configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area.Length == 1)
+                    if (configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area.Length == 1)
                     {
                         // Setta l'indice a null
-                        configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area = null;
+                        configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area = null;
                         // The output is reloaded so that the parameter controls follow the area
                         // count.
                         listBoxOutputs.Refresh();
-                        loadConfigurationOutputs(outputNumber + 1);
+                        loadConfigurationOutputs(outputIndex + 1);
                     }
                     // Altrimenti il vettore dinamicamente deve essere costruito
                     else
@@ -787,7 +787,7 @@ namespace com.braretec.SoftInstaller
                         System.Collections.Generic.List<Int32> areas_1 = new System.Collections.Generic.List<Int32>();
 
                         // Carica i valori nella lista temporanea
-                        foreach (Int32 n in configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area)
+                        foreach (Int32 n in configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area)
                         {
                             // Every occurrence of the unchecked area number is removed, duplicates
                             // included.
@@ -796,40 +796,40 @@ namespace com.braretec.SoftInstaller
                         }
 
                         // Converte la lista in un vettore e lo salva
-                        configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area = areas_1.ToArray();
+                        configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area = areas_1.ToArray();
                     }
                 }
                 // Spunta
                 else if (e.CurrentValue == CheckState.Unchecked)
                 {
                     // Se il controllo è primario allora bisogna solo creare un vettore da 1 e settare la sezione selezionata
-                    if (configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area == null)
+                    if (configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area == null)
                     {
                         // The first area becomes the only element of a new array.
-                        configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area = new Int32[] { (Int32)((KeyValueItem)checkedListBox_OUT_SYS_ID.Items[e.Index]).value };
+                        configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area = new Int32[] { (Int32)((KeyValueItem)checkedListBox_OUT_SYS_ID.Items[e.Index]).value };
                         listBoxOutputs.Refresh();
-                        loadConfigurationOutputs(outputNumber + 1);
+                        loadConfigurationOutputs(outputIndex + 1);
                     }
-                    else if (configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area.Length == 0)
+                    else if (configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area.Length == 0)
                     {
-                        configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area = new Int32[] { (Int32)((KeyValueItem)checkedListBox_OUT_SYS_ID.Items[e.Index]).value };
+                        configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area = new Int32[] { (Int32)((KeyValueItem)checkedListBox_OUT_SYS_ID.Items[e.Index]).value };
                         listBoxOutputs.Refresh();
-                        loadConfigurationOutputs(outputNumber + 1);
+                        loadConfigurationOutputs(outputIndex + 1);
                     }
                     else
                     {
                         // Crea un vettore temporaneo
-                        Int32[] tempInt = new Int32[configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area.Length + 1];
+                        Int32[] tempInt = new Int32[configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area.Length + 1];
 
                         // Carica i seguenti valori nel nuovo vettore
                         for (Int32 i = 0; i < tempInt.Length - 1; i++)
-                            tempInt[i] = configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area[i];
+                            tempInt[i] = configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area[i];
 
                         // Aggiunge il valore aggiuntivo
                         tempInt[tempInt.Length - 1] = (Int32)((KeyValueItem)checkedListBox_OUT_SYS_ID.Items[e.Index]).value;
 
                         // Setta il vettore nella configurazione
-                        configuration.OutputsConfiguration.Output[outputNumber].OUT_SYS_ID.Area = tempInt;
+                        configuration.OutputsConfiguration.Output[outputIndex].OUT_SYS_ID.Area = tempInt;
                     }
                 }
             }

@@ -78,11 +78,11 @@ namespace com.braretec.SoftInstaller
 					}
 					else
 					{
-						foreach (int num in configuration.Users.User[userNumber - 1].USERS_SYS_ID.Area)
+						foreach (int area in configuration.Users.User[userNumber - 1].USERS_SYS_ID.Area)
 						{
 							// Items are matched by the area number in KeyValueItem.value, not by
 							// position, so the list order does not need to match the Area array.
-							if ((int)((KeyValueItem)checkedListBox_USERS_SYS_ID.Items[i]).value == num)
+							if ((int)((KeyValueItem)checkedListBox_USERS_SYS_ID.Items[i]).value == area)
 							{
 								checkedListBox_USERS_SYS_ID.SetItemCheckState(i, CheckState.Checked);
 
@@ -198,9 +198,9 @@ namespace com.braretec.SoftInstaller
 					{
 						for (int j = 0; j < aCheckedListBox.Items.Count; j++)
 						{
-							foreach (int num in configuration.Users.User[userNumber - 1].USERS_PART_ID.Area[i].Program)
+							foreach (int program in configuration.Users.User[userNumber - 1].USERS_PART_ID.Area[i].Program)
 							{
-								if ((int)((KeyValueItem)aCheckedListBox.Items[j]).value == num)
+								if ((int)((KeyValueItem)aCheckedListBox.Items[j]).value == program)
 								{
 									aCheckedListBox.SetItemCheckState(j, CheckState.Checked);
 									break;
@@ -240,7 +240,7 @@ namespace com.braretec.SoftInstaller
 			}
 		}
 		
-		private void reloadConboImput()
+		private void reloadComboInput()
 		{
 			BindingList<KeyValueItem> bindingList = new BindingList<KeyValueItem>();
 			int count = 0;
@@ -281,10 +281,10 @@ namespace com.braretec.SoftInstaller
 				{
 					// This is skipped while inputR400Selezionato is still -1, because no R400
 					// input is selected yet.
-					int num = (int)inputR400Selezionato - 1;
-					if (num >= 0)
+					int inputIndex = inputR400Selezionato - 1;
+					if (inputIndex >= 0)
 					{
-						comboBox_IN_FUNCTION_IDR.SelectedValue = configuration.InputsConfiguration.Input[num].IN_FUNCTION_ID;
+						comboBox_IN_FUNCTION_IDR.SelectedValue = configuration.InputsConfiguration.Input[inputIndex].IN_FUNCTION_ID;
 					}
 				}
 				catch { }				
@@ -363,7 +363,7 @@ count++;
 				int conta3 = 0;
 				foreach (IN_FUNCTION_ID function in Enum.GetValues(typeof(IN_FUNCTION_ID)))
 				{			
-					// This is the same version cutoff as reloadConboImput, so both places offer
+					// This is the same version cutoff as reloadComboInput, so both places offer
 					// the same list of functions. If the rule changes, both must change together.
 					if (conta3 > translator.version.IN_FUNCTION_ID)
 					{
@@ -487,13 +487,13 @@ count++;
 
 			// inputR400Selezionato starts at -1, meaning no R400 input is selected. In that case
 			// input 1, at index 0, is used so that the indexing stays in range.
-			int num2 = (int)inputR400Selezionato - 1;
-			if (num2 < 0)
-				num2 = 0;
+			int inputIndex = inputR400Selezionato - 1;
+			if (inputIndex < 0)
+				inputIndex = 0;
 			
-			if (configuration.InputsConfiguration.Input[num2].IN_INSPROG_IDSpecified)
+			if (configuration.InputsConfiguration.Input[inputIndex].IN_INSPROG_IDSpecified)
 			{
-				comboBox_IN_INSPROG_IDR.SelectedIndex = configuration.InputsConfiguration.Input[num2].IN_INSPROG_ID;
+				comboBox_IN_INSPROG_IDR.SelectedIndex = configuration.InputsConfiguration.Input[inputIndex].IN_INSPROG_ID;
 			}
 			refresh = false;
 		}
@@ -650,9 +650,9 @@ count++;
                             {
                                 for (int i = 0; i < checkedListBox_IN_SYS_ID.Items.Count; i++)
                                 {
-                                    foreach (int num in configuration.InputsConfiguration.Input[inputNumber - 1].IN_SYS_ID.Area)
+                                    foreach (int area in configuration.InputsConfiguration.Input[inputNumber - 1].IN_SYS_ID.Area)
                                     {
-                                        if ((int)((KeyValueItem)checkedListBox_IN_SYS_ID.Items[i]).value == num)
+                                        if ((int)((KeyValueItem)checkedListBox_IN_SYS_ID.Items[i]).value == area)
                                         {
                                             checkedListBox_IN_SYS_ID.SetItemCheckState(i, CheckState.Checked);
 

@@ -219,7 +219,7 @@ namespace com.braretec.SoftInstaller
 			}
 
 			e.DrawBackground();
-			e.Graphics.DrawString((String)(((KeyValueItem)(((ComboBox) sender).Items[e.Index])).displayName), myFont, myBrush, e.Bounds, StringFormat.GenericDefault);
+			e.Graphics.DrawString(((KeyValueItem)(((ComboBox) sender).Items[e.Index])).displayName, myFont, myBrush, e.Bounds, StringFormat.GenericDefault);
 			myFont.Dispose();
 
 			// If the ListBox has focus, draw the focus rectangle 
@@ -652,54 +652,39 @@ namespace com.braretec.SoftInstaller
 		void cmBAssociazione1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if(refresh==false){
-				int bding = 0;
-				ComboBox cb = cmBAssociazione1;
-				
-				cmBAssociazione(bding, cb);
+				cmBAssociazione(0, cmBAssociazione1);
 			}
 		}
 		
 		void cmBAssociazione2_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if(refresh==false){
-				int bding = 1;
-				ComboBox cb = cmBAssociazione2;
-				
-				cmBAssociazione(bding, cb);
+				cmBAssociazione(1, cmBAssociazione2);
 			}
 		}
 		
 		void cmBAssociazione3_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if(refresh==false){
-				int bding = 2;
-				ComboBox cb = cmBAssociazione3;
-				
-				cmBAssociazione(bding, cb);
+				cmBAssociazione(2, cmBAssociazione3);
 			}
 		}
 		
 		void cmBAssociazione4_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if(refresh==false){
-				int bding = 3;
-				ComboBox cb = cmBAssociazione4;
-				
-				cmBAssociazione(bding, cb);
+				cmBAssociazione(3, cmBAssociazione4);
 			}
 		}
 		
 		void cmBAssociazione5_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if(refresh==false){
-				int bding = 4;
-				ComboBox cb = cmBAssociazione5;
-				
-				cmBAssociazione(bding, cb);
+				cmBAssociazione(4, cmBAssociazione5);
 			}
 		}
 		
-		void cmBAssociazione(int bding, ComboBox cb){
+		void cmBAssociazione(int bindingIndex, ComboBox cb){
 			
 			// With no wireless device selected there is no binding to change.
 			if(deviceSelezionato==null){
@@ -708,10 +693,10 @@ namespace com.braretec.SoftInstaller
 			
 			// The old binding must be read before it is zeroed, because CeckInput gets this
 			// original input number after the binding has been cleared.
-			int valore_associazione_originale = deviceSelezionato.Disp.binding[bding].EXPRS_DEV_INPUT;
+			int valore_associazione_originale = deviceSelezionato.Disp.binding[bindingIndex].EXPRS_DEV_INPUT;
 			
 			//resetta il valore di associazione orginale all'ingresso corrispondente
-			deviceSelezionato.Disp.binding[bding].EXPRS_DEV_INPUT = 0;
+			deviceSelezionato.Disp.binding[bindingIndex].EXPRS_DEV_INPUT = 0;
 			CeckInput(valore_associazione_originale,-1);
 			
 			
@@ -721,7 +706,7 @@ namespace com.braretec.SoftInstaller
 			// leaves the binding at 0, so the device is simply unbound.
 			if((int)kv.value!=0){//se l'associazione è stata fatta..
 				
-				deviceSelezionato.Disp.binding[bding].EXPRS_DEV_INPUT = (int)kv.value;
+				deviceSelezionato.Disp.binding[bindingIndex].EXPRS_DEV_INPUT = (int)kv.value;
 			}
 			
 			//refresh degli ingressi

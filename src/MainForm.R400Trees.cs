@@ -27,9 +27,9 @@ namespace com.braretec.SoftInstaller
 		#region funzioni visualizza elementi
 		
 		//aggiorna visualizzazione Wirelass
-		private void loadConfigurationR400(bool w)
+		private void loadConfigurationR400(bool wirelessTree)
 		{
-			if(!w)
+			if(!wirelessTree)
 			{
 				//inputs
 				tVInput.SuspendLayout();
@@ -453,7 +453,7 @@ namespace com.braretec.SoftInstaller
 				tVInput.ResumeLayout();
 				return;
 			}
-			else if(w == true)
+			else if(wirelessTree == true)
 			{	
 				lbBriciolaW.Text = "";
 				tVWirelass.SuspendLayout();
@@ -511,7 +511,7 @@ namespace com.braretec.SoftInstaller
 						deviceW devW = new deviceW();
 						devW.Disp = disp;
 						// The leaf's deviceW holds the slot it was built from and, for recognised
-						// types, the "name|type" key that FindRecursive1 reads back.
+						// types, the "name|type" key that collectOpenWirelessNodes reads back.
 						tN_L4.Tag = devW;
 						switch (disp.EXPRS_DEVICES)
 						{
@@ -669,7 +669,7 @@ namespace com.braretec.SoftInstaller
 					TreeNodeCollection nodesI = tVInput.Nodes;
 					foreach (TreeNode n in nodesI)
 					{
-						FindRecursive0(n);
+						collectOpenInputNodes(n);
 					}
 					loadConfigurationR400(true);
 					break;
@@ -678,7 +678,7 @@ namespace com.braretec.SoftInstaller
 					TreeNodeCollection nodes = tVWirelass.Nodes;
 					foreach (TreeNode n in nodes)
 					{
-						FindRecursive1(n);
+						collectOpenWirelessNodes(n);
 					}
 					loadConfigurationR400(false);
 					// The input view is filled by both loadConfigurationR400(false) and
@@ -690,16 +690,11 @@ namespace com.braretec.SoftInstaller
 		}
 
 		/// <summary>
-		/// Holds keys in the form "device name|device type", for example "ABC|K-WIR". Both trees
-		/// build this key the same way, so an open branch in one view can be found again in the
-		/// other. Duplicates are harmless, because the list is only queried with Contains.
-		/// </summary>
-		/// <summary>
 		/// Walks the input tree. A node is recorded only when its Tag is a string, which holds only
 		/// for the device-type leaves. Input nodes carry an int Tag and the root has none, so both
 		/// are skipped. A leaf counts as open when its parent device node is expanded.
 		/// </summary>
-		private void FindRecursive0(TreeNode treeNode)
+		private void collectOpenInputNodes(TreeNode treeNode)
 		{
 			foreach (TreeNode tn in treeNode.Nodes)
 			{
@@ -713,7 +708,7 @@ namespace com.braretec.SoftInstaller
 						listaNodiAperti.Add(tn.Tag.ToString());
 					}
 				}
-				FindRecursive0(tn);
+				collectOpenInputNodes(tn);
 			}
 		}
 
@@ -722,7 +717,7 @@ namespace com.braretec.SoftInstaller
 		/// disp or deviceW), so Tag is read without a null check. Only the device-type leaves have
 		/// a deviceW Tag, and each is recorded when its device node is expanded.
 		/// </summary>
-		private void FindRecursive1(TreeNode treeNode)
+		private void collectOpenWirelessNodes(TreeNode treeNode)
 		{
 			foreach (TreeNode tn in treeNode.Nodes)
 			{
@@ -731,7 +726,7 @@ namespace com.braretec.SoftInstaller
 				{
 					listaNodiAperti.Add(((deviceW)tn.Tag).Nome);
 				}
-				FindRecursive1(tn);
+				collectOpenWirelessNodes(tn);
 			}
 		}
 		

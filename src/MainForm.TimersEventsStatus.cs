@@ -239,11 +239,11 @@ namespace com.braretec.SoftInstaller
 
             }
 
-            DateTimeFormatInfo i2 = myCI.DateTimeFormat;
+            DateTimeFormatInfo dateTimeFormat = myCI.DateTimeFormat;
 
             // The row order is the order of DateTimeFormatInfo.DayNames, which starts with Sunday.
             // Row i maps to Day[i] of the timer data.
-            foreach (string day in i2.DayNames)
+            foreach (string day in dateTimeFormat.DayNames)
             {
                 DataGridViewRow dr = new DataGridViewRow();
                 DataGridViewRowHeaderCell h = new DataGridViewRowHeaderCell();
@@ -304,9 +304,9 @@ namespace com.braretec.SoftInstaller
                 }
             }
 
-            DateTimeFormatInfo i2 = myCI.DateTimeFormat;
+            DateTimeFormatInfo dateTimeFormat = myCI.DateTimeFormat;
 
-            foreach (string day in i2.DayNames)
+            foreach (string day in dateTimeFormat.DayNames)
             {
                 DataGridViewRow dr = new DataGridViewRow();
                 DataGridViewRowHeaderCell h = new DataGridViewRowHeaderCell();
@@ -372,7 +372,7 @@ namespace com.braretec.SoftInstaller
 
                 foreach(PROGRAM program in configuration.Areas.Area[systemNum - 1].Programs.Program)
                 {
-                    bool flag = false;
+                    bool isAutoPart = false;
 
                     if (configuration.Areas.Area[systemNum - 1].AUTO_PART_ID.Program != null)
                     {
@@ -381,11 +381,11 @@ namespace com.braretec.SoftInstaller
 
                         if (l_Program.Contains(program.number))
                         {
-                            flag = true;
+                            isAutoPart = true;
                         }
                     }
                     
-                    this.checkedListBox_AUTO_PART_ID.Items.Add(program.number + ". " + program.PROG_NAMES_ID, flag);
+                    this.checkedListBox_AUTO_PART_ID.Items.Add(program.number + ". " + program.PROG_NAMES_ID, isAutoPart);
                 }
                 
             }
@@ -676,15 +676,15 @@ namespace com.braretec.SoftInstaller
                     // There are eight fixed list views. System i is written to view i, so
                     // MAX_SYSTEMS must not exceed eight. Views beyond MAX_SYSTEMS keep a blank
                     // header.
-                    List<ListView> listaDei1000ListView = new List<ListView>();
-                    listaDei1000ListView.Add(listViewProgramsStatus);
-                    listaDei1000ListView.Add(listViewProgramsStatus2);
-                    listaDei1000ListView.Add(listViewProgramsStatus3);
-                    listaDei1000ListView.Add(listViewProgramsStatus4);
-                    listaDei1000ListView.Add(listViewProgramsStatus5);
-                    listaDei1000ListView.Add(listViewProgramsStatus6);
-                    listaDei1000ListView.Add(listViewProgramsStatus7);
-                    listaDei1000ListView.Add(listViewProgramsStatus8);
+                    List<ListView> listeStatoProgrammi = new List<ListView>();
+                    listeStatoProgrammi.Add(listViewProgramsStatus);
+                    listeStatoProgrammi.Add(listViewProgramsStatus2);
+                    listeStatoProgrammi.Add(listViewProgramsStatus3);
+                    listeStatoProgrammi.Add(listViewProgramsStatus4);
+                    listeStatoProgrammi.Add(listViewProgramsStatus5);
+                    listeStatoProgrammi.Add(listViewProgramsStatus6);
+                    listeStatoProgrammi.Add(listViewProgramsStatus7);
+                    listeStatoProgrammi.Add(listViewProgramsStatus8);
 
                     ImageList imgList = new ImageList();
                     Icon iconWhite = new System.Drawing.Icon(Properties.Resources.IconWhite, new Size(16, 16));
@@ -694,10 +694,10 @@ namespace com.braretec.SoftInstaller
                     iconWhite.Dispose();
                     iconBlue.Dispose();
                     // The views share one image list; the one of the last poll is released below.
-                    ImageList oldImgList = listaDei1000ListView[0].SmallImageList;
+                    ImageList oldImgList = listeStatoProgrammi[0].SmallImageList;
 
                     int i_lsts = 0;
-                    foreach (ListView lsts in listaDei1000ListView)
+                    foreach (ListView lsts in listeStatoProgrammi)
                     {
                         lsts.Items.Clear();
 
@@ -724,14 +724,14 @@ namespace com.braretec.SoftInstaller
                                 ListViewItem lvi = new ListViewItem("", 1);
                                 lvi.SubItems.Add(configuration.Areas.Area[i].Programs.Program[k].PROG_NAMES_ID);
 
-                                listaDei1000ListView[i].Items.Add(lvi);
+                                listeStatoProgrammi[i].Items.Add(lvi);
                             }
                             else
                             {
                                 ListViewItem lvi = new ListViewItem("", 0);
                                 lvi.SubItems.Add(configuration.Areas.Area[i].Programs.Program[k].PROG_NAMES_ID);
 
-                                listaDei1000ListView[i].Items.Add(lvi);
+                                listeStatoProgrammi[i].Items.Add(lvi);
                             }
                         }
                     }

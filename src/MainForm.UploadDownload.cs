@@ -15,12 +15,12 @@ namespace com.braretec.SoftInstaller
     {
 		#region SMS
 		/// <summary>
-		/// Binds slot bding (0 to 4, one per picture box) of the selected wireless device to an
+		/// Binds slot bindingIndex (0 to 4, one per picture box) of the selected wireless device to an
 		/// input chosen in the InputBinding dialog. Nothing changes unless the dialog reports ok.
 		/// Once it does, the old binding is cleared even if the new choice is 0, which leaves the
 		/// slot unbound with an empty text box.
 		/// </summary>
-		private void pBoxClick(int bding, TextBox tb) {
+		private void pBoxClick(int bindingIndex, TextBox tb) {
 
 
 			// Devices of type NODEVICE or UNKNOWN cannot be bound, and no dialog is shown for them.
@@ -33,23 +33,23 @@ namespace com.braretec.SoftInstaller
 			if (MyDialog.ok) {
                 // The previous input number is read before the binding is cleared, so CeckInput
                 // gets the old value while the binding already holds 0.
-                int old =  configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].binding[bding].EXPRS_DEV_INPUT;
-                configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].binding[bding].EXPRS_DEV_INPUT = 0;
-                CeckInput(old, -1);
+                int oldInput =  configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].binding[bindingIndex].EXPRS_DEV_INPUT;
+                configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].binding[bindingIndex].EXPRS_DEV_INPUT = 0;
+                CeckInput(oldInput, -1);
 
-				KeyValueItem item2 = (KeyValueItem) MyDialog.cBoxBinding.SelectedItem;
+				KeyValueItem selected = (KeyValueItem) MyDialog.cBoxBinding.SelectedItem;
 
-				if ((int)item2.value != 0) {
-					configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].binding[bding].EXPRS_DEV_INPUT = (int)item2.value;
+				if ((int)selected.value != 0) {
+					configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].binding[bindingIndex].EXPRS_DEV_INPUT = (int)selected.value;
 
 					if (configuration.WirelessConfiguration.expr[ckEXPRS.SelectedIndex].disp[ckDisp.SelectedIndex].EXPRS_DEV_ENAB == true) {
 						// Input values are 1-based and input_binding is 0-based, so value 1 marks
 						// input_binding[0]. The entry is marked enabled only when the device
 						// itself is enabled.
-						configuration.WirelessConfiguration.input_binding[(int)item2.value-1].enabled = true;
+						configuration.WirelessConfiguration.input_binding[(int)selected.value-1].enabled = true;
 					}
 
-					tb.Text = item2.displayName;
+					tb.Text = selected.displayName;
 				}
 				else {
 					tb.Text = string.Empty;

@@ -94,9 +94,9 @@ namespace com.braretec.SoftInstaller {
                     // Every copy of the item's value is dropped, so duplicate entries cannot
                     // survive a removal.
                     List<int> list = new List<int>();
-                    foreach (int num in configuration.Users.User[listBoxUsers.SelectedIndex].USERS_SYS_ID.Area) {
-                        if (num != (int) ((KeyValueItem) checkedListBox_USERS_SYS_ID.Items[e.Index]).value) {
-                            list.Add(num);
+                    foreach (int area in configuration.Users.User[listBoxUsers.SelectedIndex].USERS_SYS_ID.Area) {
+                        if (area != (int) ((KeyValueItem) checkedListBox_USERS_SYS_ID.Items[e.Index]).value) {
+                            list.Add(area);
                         }
                     }
                     configuration.Users.User[listBoxUsers.SelectedIndex].USERS_SYS_ID.Area = list.ToArray();
@@ -204,37 +204,37 @@ namespace com.braretec.SoftInstaller {
         /// this works only for names that end in a single digit.
         /// </summary>
         private void checkedListBox_USERS_PART_ID_ItemCheck(object sender, ItemCheckEventArgs e) {
-            var num = int.Parse(((CheckedListBox) sender).Name.Substring(((CheckedListBox) sender).Name.Length - 1, 1)) - 1;
+            var areaIndex = int.Parse(((CheckedListBox) sender).Name.Substring(((CheckedListBox) sender).Name.Length - 1, 1)) - 1;
             if (!refresh) {
                 // Checked is the old state, so the item is being unchecked. Removing the last
                 // program leaves null. Unlike the area handler, nothing is reloaded here.
                 if (e.CurrentValue == CheckState.Checked) {
-                    if (configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program.Length == 1) {
-                        configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program = null;
+                    if (configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program.Length == 1) {
+                        configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program = null;
                         return;
                     }
                     List<int> list = new List<int>();
-                    foreach (int num2 in configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program) {
-                        if (num2 != (int) ((KeyValueItem) ((CheckedListBox) sender).Items[e.Index]).value) {
-                            list.Add(num2);
+                    foreach (int program in configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program) {
+                        if (program != (int) ((KeyValueItem) ((CheckedListBox) sender).Items[e.Index]).value) {
+                            list.Add(program);
                         }
                     }
-                    configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program = list.ToArray();
+                    configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program = list.ToArray();
                 } else if (e.CurrentValue == CheckState.Unchecked) {
-                    if (configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program == null) {
-                        configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program = new [] {(int) ((KeyValueItem) ((CheckedListBox) sender).Items[e.Index]).value};
+                    if (configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program == null) {
+                        configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program = new [] {(int) ((KeyValueItem) ((CheckedListBox) sender).Items[e.Index]).value};
                         return;
                     }
-                    if (configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program.Length == 0) {
-                        configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program = new [] {(int) ((KeyValueItem) ((CheckedListBox) sender).Items[e.Index]).value};
+                    if (configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program.Length == 0) {
+                        configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program = new [] {(int) ((KeyValueItem) ((CheckedListBox) sender).Items[e.Index]).value};
                         return;
                     }
-                    var array = new int[configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program.Length + 1];
+                    var array = new int[configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program.Length + 1];
                     for (int j = 0; j < array.Length - 1; j++) {
-                        array[j] = configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program[j];
+                        array[j] = configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program[j];
                     }
                     array[array.Length - 1] = (int) ((KeyValueItem) ((CheckedListBox) sender).Items[e.Index]).value;
-                    configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[num].Program = array;
+                    configuration.Users.User[listBoxUsers.SelectedIndex].USERS_PART_ID.Area[areaIndex].Program = array;
                 }
             }
         }
@@ -321,9 +321,9 @@ namespace com.braretec.SoftInstaller {
                         return;
                     }
                     List<int> list = new List<int>();
-                    foreach (int num in configuration.Devices.Keyboards.Keyboard[comboBoxKeyboards.SelectedIndex].KEYB_SYS_ID.Area) {
-                        if (num != (int) ((KeyValueItem) checkedListBox_KEYB_SYS_ID.Items[e.Index]).value) {
-                            list.Add(num);
+                    foreach (int area in configuration.Devices.Keyboards.Keyboard[comboBoxKeyboards.SelectedIndex].KEYB_SYS_ID.Area) {
+                        if (area != (int) ((KeyValueItem) checkedListBox_KEYB_SYS_ID.Items[e.Index]).value) {
+                            list.Add(area);
                         }
                     }
                     configuration.Devices.Keyboards.Keyboard[comboBoxKeyboards.SelectedIndex].KEYB_SYS_ID.Area = list.ToArray();
@@ -558,9 +558,9 @@ namespace com.braretec.SoftInstaller {
                         return;
                     }
                     List<int> list = new List<int>();
-                    foreach (int num in configuration.Areas.Area[comboBoxAreas.SelectedIndex].Programs.Program[(int) ((KeyValueItem) listBoxPrograms.SelectedItem).value - 1].PROGRAMS_ID.Input) {
-                        if (num != (int) ((KeyValueItem) checkedListBox_PROGRAMS_ID.Items[e.Index]).value) {
-                            list.Add(num);
+                    foreach (int input in configuration.Areas.Area[comboBoxAreas.SelectedIndex].Programs.Program[(int) ((KeyValueItem) listBoxPrograms.SelectedItem).value - 1].PROGRAMS_ID.Input) {
+                        if (input != (int) ((KeyValueItem) checkedListBox_PROGRAMS_ID.Items[e.Index]).value) {
+                            list.Add(input);
                         }
                     }
                     configuration.Areas.Area[comboBoxAreas.SelectedIndex].Programs.Program[(int) ((KeyValueItem) listBoxPrograms.SelectedItem).value - 1].PROGRAMS_ID.Input = list.ToArray();

@@ -17,25 +17,25 @@ public partial class MainForm : System.Windows.Forms.Form
 			{
 				// A phone is listed only if at least one area routes to it; a phone with no area
 				// stays out of the event grid.
-				bool flag = false;
+				bool phoneHasArea = false;
 				for (int j = 0; j < configuration.Config.MAX_SYSTEMS; j++)
 				{
 					if (configuration.VocalSynthesis.V_AREAONTEL_ID.Area[j].Phone[i])
 					{
-						flag = true;
+						phoneHasArea = true;
 						break;
 					}
 				}
-				if (flag)
+				if (phoneHasArea)
 				{
 					// The label shows the phone one-based, so index 0 reads as phone 1 followed by
 					// its stored number.
-					System.Windows.Forms.ListViewItem value = new System.Windows.Forms.ListViewItem(rm.GetString("VOCALPHONE", culture) + " " + (i + 1).ToString() + ": " + configuration.VocalSynthesis.V_TELEFONI_IDs.V_TELEFONI_ID[i]);
+					System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(rm.GetString("VOCALPHONE", culture) + " " + (i + 1).ToString() + ": " + configuration.VocalSynthesis.V_TELEFONI_IDs.V_TELEFONI_ID[i]);
 					// The hidden second column keeps the zero-based phone index, because rows are
 					// skipped for unassigned phones and the row position no longer matches the
 					// phone. Event handlers parse it back.
-					value.SubItems.Add(i.ToString());
-					listView_V_EVTONTEL_ID.Items.Add(value);
+					item.SubItems.Add(i.ToString());
+					listView_V_EVTONTEL_ID.Items.Add(item);
 				}
 			}
 			if (comboBoxVocalEvents.SelectedIndex != -1)
@@ -61,20 +61,20 @@ public partial class MainForm : System.Windows.Forms.Form
 				listView_V_EVSMSTEL_ID.Items.Clear();
 				for (int i = 0; i < configuration.Config.MAX_VOCALPHONES; i++)
 				{
-					bool flag = false;
+					bool phoneHasArea = false;
 					for (int j = 0; j < configuration.Config.MAX_SYSTEMS; j++)
 					{
 						if (configuration.VocalSynthesis.V_AREAONTEL_ID.Area[j].Phone[i])
 						{
-							flag = true;
+							phoneHasArea = true;
 							break;
 						}
 					}
-					if (flag)
+					if (phoneHasArea)
 					{
-						System.Windows.Forms.ListViewItem value = new System.Windows.Forms.ListViewItem(rm.GetString("VOCALPHONE", culture) + " " + (i + 1).ToString() + ": " + configuration.VocalSynthesis.V_TELEFONI_IDs.V_TELEFONI_ID[i]);
-						value.SubItems.Add(i.ToString());
-						listView_V_EVSMSTEL_ID.Items.Add(value);
+						System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(rm.GetString("VOCALPHONE", culture) + " " + (i + 1).ToString() + ": " + configuration.VocalSynthesis.V_TELEFONI_IDs.V_TELEFONI_ID[i]);
+						item.SubItems.Add(i.ToString());
+						listView_V_EVSMSTEL_ID.Items.Add(item);
 					}
 				}
 				if (comboBoxSmSEvents.SelectedIndex != -1)
@@ -104,13 +104,13 @@ public partial class MainForm : System.Windows.Forms.Form
 				// Only the first word of each event name is used as the resource key.
 				comboBoxVocalEvents.Items.Add(rm.GetString(eventName.Split(' ')[0], culture));
 			}
-			foreach (INPUT item in configuration.InputsConfiguration.Input)
+			foreach (INPUT input in configuration.InputsConfiguration.Input)
 			{
-				comboBoxVocalEvents.Items.Add(rm.GetString("INPUT", culture) + " " + item.number + ": " + item.IN_NAMES_ID);
+				comboBoxVocalEvents.Items.Add(rm.GetString("INPUT", culture) + " " + input.number + ": " + input.IN_NAMES_ID);
 			}
-			foreach (OUTPUT item2 in configuration.OutputsConfiguration.Output)
+			foreach (OUTPUT output in configuration.OutputsConfiguration.Output)
 			{
-				comboBoxVocalEvents.Items.Add(rm.GetString("OUTPUT", culture) + " " + item2.number + ": " + item2.OUT_NAMES_ID);
+				comboBoxVocalEvents.Items.Add(rm.GetString("OUTPUT", culture) + " " + output.number + ": " + output.OUT_NAMES_ID);
 			}
 			
 				// Systems run in the outer loop, so system 1 partials come first; for example with
@@ -142,13 +142,13 @@ public partial class MainForm : System.Windows.Forms.Form
 			{
 				comboBoxSmSEvents.Items.Add(rm.GetString(eventName.Split(' ')[0], culture));
 			}
-			foreach (INPUT item in configuration.InputsConfiguration.Input)
+			foreach (INPUT input in configuration.InputsConfiguration.Input)
 			{
-				comboBoxSmSEvents.Items.Add(rm.GetString("INPUT", culture) + " " + item.number + ": " + item.IN_NAMES_ID);
+				comboBoxSmSEvents.Items.Add(rm.GetString("INPUT", culture) + " " + input.number + ": " + input.IN_NAMES_ID);
 			}
-			foreach (OUTPUT item2 in configuration.OutputsConfiguration.Output)
+			foreach (OUTPUT output in configuration.OutputsConfiguration.Output)
 			{
-				comboBoxSmSEvents.Items.Add(rm.GetString("OUTPUT", culture) + " " + item2.number + ": " + item2.OUT_NAMES_ID);
+				comboBoxSmSEvents.Items.Add(rm.GetString("OUTPUT", culture) + " " + output.number + ": " + output.OUT_NAMES_ID);
 			}
 			
 				for (int i = 0; i < configuration.Config.MAX_SYSTEMS; i++)
@@ -176,7 +176,7 @@ public partial class MainForm : System.Windows.Forms.Form
 		}
 	}
 
-	private void loadConfigurationVocalSynthesis_Phone(int phoneIndex)
+	private void loadConfigurationVocalSynthesis_Phone(int phoneNumber)
 	{
 		try
 		{
@@ -190,8 +190,8 @@ public partial class MainForm : System.Windows.Forms.Form
 				if (listView_V_AREAONTEL_ID.Items[i] != null)
 				{
 					// The area list rows are matched to configuration areas by row position.
-					listView_V_AREAONTEL_ID.Items[i].Checked = configuration.VocalSynthesis.V_AREAONTEL_ID.Area[i].Phone[phoneIndex - 1];
-					if (configuration.VocalSynthesis.V_AREAONTEL_ID.Area[i].Phone[phoneIndex - 1])
+					listView_V_AREAONTEL_ID.Items[i].Checked = configuration.VocalSynthesis.V_AREAONTEL_ID.Area[i].Phone[phoneNumber - 1];
+					if (configuration.VocalSynthesis.V_AREAONTEL_ID.Area[i].Phone[phoneNumber - 1])
 					{
 						enabled = true;
 					}
@@ -201,10 +201,10 @@ public partial class MainForm : System.Windows.Forms.Form
 			checkBox_V_TELMENU_ID.Enabled = enabled;
 			checkBox_V_TELCLEAR_ID.Enabled = enabled;
 			checkBox_V_TELACK_ID.Enabled = enabled;
-			textBox_V_TELEFONI_ID.Text = configuration.VocalSynthesis.V_TELEFONI_IDs.V_TELEFONI_ID[phoneIndex - 1];
-			checkBox_V_TELMENU_ID.Checked = configuration.VocalSynthesis.V_TELMENU_ID.Phone[phoneIndex - 1];
-			checkBox_V_TELCLEAR_ID.Checked = configuration.VocalSynthesis.V_TELCLEAR_ID.Phone[phoneIndex - 1];
-			checkBox_V_TELACK_ID.Checked = configuration.VocalSynthesis.V_TELACK_ID.Phone[phoneIndex - 1];
+			textBox_V_TELEFONI_ID.Text = configuration.VocalSynthesis.V_TELEFONI_IDs.V_TELEFONI_ID[phoneNumber - 1];
+			checkBox_V_TELMENU_ID.Checked = configuration.VocalSynthesis.V_TELMENU_ID.Phone[phoneNumber - 1];
+			checkBox_V_TELCLEAR_ID.Checked = configuration.VocalSynthesis.V_TELCLEAR_ID.Phone[phoneNumber - 1];
+			checkBox_V_TELACK_ID.Checked = configuration.VocalSynthesis.V_TELACK_ID.Phone[phoneNumber - 1];
 		}
 		finally
 		{
@@ -382,14 +382,14 @@ public partial class MainForm : System.Windows.Forms.Form
 			return;
 		}
 		// The list box row position is used as the exclusion index within the selected area.
-		TIME_EXCLUDE_ID tIME_EXCLUDE_ID = configuration.Areas.Area[comboBoxTimerAreas.SelectedIndex].TIME_EXCLUDE_IDs.TIME_EXCLUDE_ID[listBox_TIME_EXCLUDE_ID.SelectedIndex];
-		FormTIME_EXCLUDE_ID formTIME_EXCLUDE_ID = new FormTIME_EXCLUDE_ID(tIME_EXCLUDE_ID, this);
+		TIME_EXCLUDE_ID exclusion = configuration.Areas.Area[comboBoxTimerAreas.SelectedIndex].TIME_EXCLUDE_IDs.TIME_EXCLUDE_ID[listBox_TIME_EXCLUDE_ID.SelectedIndex];
+		FormTIME_EXCLUDE_ID formTIME_EXCLUDE_ID = new FormTIME_EXCLUDE_ID(exclusion, this);
 		if (formTIME_EXCLUDE_ID.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 		{
-			tIME_EXCLUDE_ID.start_day = formTIME_EXCLUDE_ID.start_day;
-			tIME_EXCLUDE_ID.start_month = formTIME_EXCLUDE_ID.start_month;
-			tIME_EXCLUDE_ID.end_day = formTIME_EXCLUDE_ID.end_day;
-			tIME_EXCLUDE_ID.end_month = formTIME_EXCLUDE_ID.end_month;
+			exclusion.start_day = formTIME_EXCLUDE_ID.start_day;
+			exclusion.start_month = formTIME_EXCLUDE_ID.start_month;
+			exclusion.end_day = formTIME_EXCLUDE_ID.end_day;
+			exclusion.end_month = formTIME_EXCLUDE_ID.end_month;
 			// The list loader takes a one-based area number.
 			load_TIME_EXCLUDE_ID_ListBox(comboBoxTimerAreas.SelectedIndex + 1);
 		}
@@ -637,10 +637,10 @@ public partial class MainForm : System.Windows.Forms.Form
 
 	private void buttonCopyConfPrograms_Click(object sender, System.EventArgs e)
 	{
-		System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
+		System.Collections.Generic.List<int> sourceInputs = new System.Collections.Generic.List<int>();
 		if (comboBoxAreas.SelectedIndex != -1 && listBoxPrograms.SelectedIndex != -1)
 		{
-			System.Collections.Generic.List<KeyValueItem> list2 = new System.Collections.Generic.List<KeyValueItem>();
+			System.Collections.Generic.List<KeyValueItem> targets = new System.Collections.Generic.List<KeyValueItem>();
 			foreach (AREA area in configuration.Areas.Area)
 			{
 				foreach (PROGRAM program in area.Programs.Program)
@@ -651,16 +651,16 @@ public partial class MainForm : System.Windows.Forms.Form
 					{
 						if (program.PROGRAMS_ID.Input != null)
 						{
-							list.AddRange(program.PROGRAMS_ID.Input);
+							sourceInputs.AddRange(program.PROGRAMS_ID.Input);
 						}
 					}
 					else
 					{
-						list2.Add(new KeyValueItem(rm.GetString("SYSTEM", culture) + " " + area.number + " - " + rm.GetString("PARTIAL", culture) + " " + program.number, new object[2] { area.number, program.number }));
+						targets.Add(new KeyValueItem(rm.GetString("SYSTEM", culture) + " " + area.number + " - " + rm.GetString("PARTIAL", culture) + " " + program.number, new object[2] { area.number, program.number }));
 					}
 				}
 			}
-			copyConfigurationForm = new CopyConfigurationForm(list2, this);
+			copyConfigurationForm = new CopyConfigurationForm(targets, this);
 			if (copyConfigurationForm.ShowDialog() != System.Windows.Forms.DialogResult.OK || copyConfigurationForm.getSelectedItems().Count <= 0)
 			{
 				return;
@@ -668,11 +668,11 @@ public partial class MainForm : System.Windows.Forms.Form
 			{
 				foreach (KeyValueItem selectedItem in copyConfigurationForm.getSelectedItems())
 				{
-					int num = (int)((object[])selectedItem.value)[0];
-					int num2 = (int)((object[])selectedItem.value)[1];
+					int areaNumber = (int)((object[])selectedItem.value)[0];
+					int programNumber = (int)((object[])selectedItem.value)[1];
 					// Each target gets its own array from ToArray, so later edits to one program
 					// do not change another.
-					configuration.Areas.Area[num - 1].Programs.Program[num2 - 1].PROGRAMS_ID.Input = list.ToArray();
+					configuration.Areas.Area[areaNumber - 1].Programs.Program[programNumber - 1].PROGRAMS_ID.Input = sourceInputs.ToArray();
 				}
 				listBoxPrograms.Refresh();
 				return;
@@ -712,16 +712,16 @@ public partial class MainForm : System.Windows.Forms.Form
 		{
 			System.Drawing.Font font;
 			System.Drawing.Brush brush;
-			bool flag = false;
+			bool hasInputs = false;
 			// An area is shown bold if any of its programs has at least one input.
 			foreach (PROGRAM program in configuration.Areas.Area[e.Index].Programs.Program)
 			{
 				if (program.PROGRAMS_ID.Input != null && program.PROGRAMS_ID.Input.Length != 0)
 				{
-					flag = true;
+					hasInputs = true;
 				}
 			}
-			if (flag)
+			if (hasInputs)
 			{
 				font = new System.Drawing.Font(e.Font, System.Drawing.FontStyle.Bold);
 				brush = System.Drawing.Brushes.Black;
@@ -746,8 +746,8 @@ public partial class MainForm : System.Windows.Forms.Form
 			System.Drawing.Brush brush;
 			// A keyboard with at least one area assigned is drawn bold; one with none is drawn
 			// grey italic.
-			bool num = configuration.Devices.Keyboards.Keyboard[e.Index].KEYB_SYS_ID.Area != null && configuration.Devices.Keyboards.Keyboard[e.Index].KEYB_SYS_ID.Area.Length > 0;
-			if (num)
+			bool hasArea = configuration.Devices.Keyboards.Keyboard[e.Index].KEYB_SYS_ID.Area != null && configuration.Devices.Keyboards.Keyboard[e.Index].KEYB_SYS_ID.Area.Length > 0;
+			if (hasArea)
 			{
 				font = new System.Drawing.Font(e.Font, System.Drawing.FontStyle.Bold);
 				brush = System.Drawing.Brushes.Black;

@@ -27,14 +27,14 @@ namespace com.braretec.SoftInstaller {
             try {
                 this.refresh = true;
 
-                BindingList<KeyValueItem> listaModelliR400 = new BindingList<KeyValueItem>();
+                BindingList<KeyValueItem> listaAreeR400 = new BindingList<KeyValueItem>();
                 foreach (AREA myArea in this.configuration.Areas.Area) {
                     // Each area becomes one entry whose value is the area number. The per-input
                     // loader matches these values against IN_SYS_ID.Area.
-                    listaModelliR400.Add(new KeyValueItem(this.rm.GetString("SYSTEM", this.culture) + " " + myArea.number, myArea.number));
+                    listaAreeR400.Add(new KeyValueItem(this.rm.GetString("SYSTEM", this.culture) + " " + myArea.number, myArea.number));
                 }
 
-                this.checkedListBox_IN_SYS_IDR.DataSource = listaModelliR400;
+                this.checkedListBox_IN_SYS_IDR.DataSource = listaAreeR400;
                 this.checkedListBox_IN_SYS_IDR.DisplayMember = "displayName";
                 this.checkedListBox_IN_SYS_IDR.ValueMember = "value";
 
@@ -216,8 +216,8 @@ namespace com.braretec.SoftInstaller {
         /// </summary>
         private void comboBox_IN_FUNCTION_ID_ConstraintsR(bool inputEnabled) {
             if (inputEnabled) {
-                int number = this.inputR400Selezionato - 1;
-                IN_FUNCTION_ID selected = this.configuration.InputsConfiguration.Input[number].IN_FUNCTION_ID;
+                int inputIndex = this.inputR400Selezionato - 1;
+                IN_FUNCTION_ID selected = this.configuration.InputsConfiguration.Input[inputIndex].IN_FUNCTION_ID;
                 // Only a delayed alarm has an entry time, so the minutes and seconds are editable
                 // only for that function.
                 if (selected == IN_FUNCTION_ID.DELAYED_ALARM) {
@@ -237,9 +237,9 @@ namespace com.braretec.SoftInstaller {
                         // The partial choice applies only to arm and disarm inputs that belong to
                         // exactly one area. The list is then filled for that area; a null area
                         // list or several areas disable it.
-                        if (this.configuration.InputsConfiguration.Input[number].IN_SYS_ID.Area != null) {
-                            if (this.configuration.InputsConfiguration.Input[number].IN_SYS_ID.Area.Length == 1) {
-                                this.refresh_IN_INSPROG_IDR(this.configuration.InputsConfiguration.Input[number].IN_SYS_ID.Area[0]);
+                        if (this.configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area != null) {
+                            if (this.configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area.Length == 1) {
+                                this.refresh_IN_INSPROG_IDR(this.configuration.InputsConfiguration.Input[inputIndex].IN_SYS_ID.Area[0]);
                             }
                             else {
                                 this.refresh_IN_INSPROG_IDR(-1);
@@ -274,7 +274,7 @@ namespace com.braretec.SoftInstaller {
                         break;
                     default:
                         this.comboBox_IN_ANDS_IDR.Enabled = true;
-                        if (this.configuration.InputsConfiguration.Input[number].IN_ANDS_IDSpecified) {
+                        if (this.configuration.InputsConfiguration.Input[inputIndex].IN_ANDS_IDSpecified) {
                             this.numericUpDown_IN_ANDTIME_ID_minutesR.Enabled = true;
                             this.numericUpDown_IN_ANDTIME_ID_secondsR.Enabled = true;
                         }
@@ -661,7 +661,7 @@ namespace com.braretec.SoftInstaller {
                 }
                 else {
                     this.configuration.WirelessConfiguration.expr[this.ckEXPRS.SelectedIndex].disp[e.Index].EXPRS_DEV_ENAB = e.NewValue == CheckState.Checked; 
-                    int nDev = 0;
+                    int boundInput = 0;
                     // On disable, each bound input is offered to CeckInput. CeckInput turns the
                     // input off only if no other enabled device still uses it.
                     if (!this.configuration.WirelessConfiguration.expr[this.ckEXPRS.SelectedIndex].disp[e.Index].EXPRS_DEV_ENAB) { // dispositivo disabilitato: spreme gli input e verifica quelli abilitati
@@ -671,12 +671,12 @@ namespace com.braretec.SoftInstaller {
                     }
                     else {  // dispositivo abilitato => abilita il i suoi ingressi
                         for (int i = 0; i < this.configuration.WirelessConfiguration.MAX_BINDING; i++) {
-                            nDev = this.configuration.WirelessConfiguration.expr[this.ckEXPRS.SelectedIndex].disp[e.Index].binding[i].EXPRS_DEV_INPUT;
+                            boundInput = this.configuration.WirelessConfiguration.expr[this.ckEXPRS.SelectedIndex].disp[e.Index].binding[i].EXPRS_DEV_INPUT;
                             // Bindings store 1-based input numbers, and 0 means unbound. Only
-                            // numbers from 1 to MAX_INPUT are used, as input_binding[nDev - 1];
+                            // numbers from 1 to MAX_INPUT are used, as input_binding[boundInput - 1];
                             // for example, a binding of 3 enables input_binding[2].
-                            if ((0 < nDev) && (nDev <= this.configuration.Config.MAX_INPUT)) {
-                                this.configuration.WirelessConfiguration.input_binding[nDev- 1].enabled = true;
+                            if ((0 < boundInput) && (boundInput <= this.configuration.Config.MAX_INPUT)) {
+                                this.configuration.WirelessConfiguration.input_binding[boundInput- 1].enabled = true;
                             }
                         }
                     }
@@ -694,10 +694,10 @@ namespace com.braretec.SoftInstaller {
         /// Devices whose index equals currentDisp are skipped in every expander, while -1 skips
         /// none.
         /// </summary>
-        private void CeckInput(int i, int currentDisp) {
+        private void CeckInput(int inputNumber, int currentDisp) {
             bool result = false;
             // disabilito il modulo di ingresso associato al namespace per tutte le espans e dispositivi
-            if (i < 1 || i > this.configuration.Config.MAX_INPUT) {
+            if (inputNumber < 1 || inputNumber > this.configuration.Config.MAX_INPUT) {
                 return;
             }
    
@@ -711,7 +711,7 @@ namespace com.braretec.SoftInstaller {
                     }
                     if (this.configuration.WirelessConfiguration.expr[j].disp[k].EXPRS_DEV_ENAB) {
                         for (int h = 0; h < this.configuration.WirelessConfiguration.MAX_BINDING; h++) {
-                            if (this.configuration.WirelessConfiguration.expr[j].disp[k].binding[h].EXPRS_DEV_INPUT == i) {
+                            if (this.configuration.WirelessConfiguration.expr[j].disp[k].binding[h].EXPRS_DEV_INPUT == inputNumber) {
                                 result = true;
                                 break;
                             }
@@ -730,9 +730,9 @@ namespace com.braretec.SoftInstaller {
             // Nothing else binds the input. Clearing its areas makes the input editor find no
             // checked system when it is next loaded, and that greys out its fields.
             if (!result) {
-                this.configuration.WirelessConfiguration.input_binding[i - 1].enabled = false;
+                this.configuration.WirelessConfiguration.input_binding[inputNumber - 1].enabled = false;
                 // Ripulire le aree di appartenza
-                this.configuration.InputsConfiguration.Input[i - 1].IN_SYS_ID.Area = null;
+                this.configuration.InputsConfiguration.Input[inputNumber - 1].IN_SYS_ID.Area = null;
 
             }
         }

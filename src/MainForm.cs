@@ -26,6 +26,11 @@ namespace com.braretec.SoftInstaller
 
         public DeviceConfiguration configuration = new DeviceConfiguration();
 
+        /// <summary>
+        /// Holds keys in the form "device name|device type", for example "ABC|K-WIR". Both trees
+        /// build this key the same way, so an open branch in one view can be found again in the
+        /// other. Duplicates are harmless, because the list is only queried with Contains.
+        /// </summary>
         List<string> listaNodiAperti = new List<string>();
 
         public MainForm()
@@ -524,12 +529,12 @@ namespace com.braretec.SoftInstaller
                                     {
                                         translator.version.AddVersion3_1();
                                         configuration.Config.NUM_VERSION = (decimal)version;
-                                        reloadConboImput();
+                                        reloadComboInput();
                                     }
                                     else
                                     {
                                         configuration.Config.NUM_VERSION = 0;
-                                        reloadConboImput();
+                                        reloadComboInput();
                                     }
                                 }
                                 else
@@ -864,7 +869,7 @@ namespace com.braretec.SoftInstaller
                 // The refresh flag keeps ValueChanged handlers from writing combo changes back
                 // into the configuration while the combos are rebuilt.
                 refresh = true;
-                reloadConboImput();
+                reloadComboInput();
                 refresh = false;
 
                 ceckModelSettings();
