@@ -53,7 +53,7 @@ public partial class MainForm : System.Windows.Forms.Form
 	{
 		// SMS event routing is built only when NUM_VERSION is 4 or above; on older panels the SMS
 		// list is left untouched.
-		if (!(configuration.Config.NUM_VERSION < 4m))
+		if (configuration.Config.NUM_VERSION >= 4m)
 		{
 			try
 			{
