@@ -239,9 +239,9 @@ namespace com.braretec.SoftInstaller
 			Brush myBrush;
 			bool isSet=false;
 			
-			for(int i=0;i<listView_V_AREAONTEL_ID.Items.Count;i++){
-				// The loop bound comes from the list view's item count and is used to index Area.
-				// The list view and the configuration areas must stay the same length.
+			for(int i=0;i<configuration.VocalSynthesis.V_AREAONTEL_ID.Area.Length;i++){
+				// The loop runs over the configuration's own areas, so a paint while another
+				// configuration loads, with the area list still the old one, stays in range.
 				if(configuration.VocalSynthesis.V_AREAONTEL_ID.Area[i].Phone[e.Index]==true){
 					isSet=true;
 					break;

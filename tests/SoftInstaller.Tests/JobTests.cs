@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -225,6 +226,13 @@ namespace com.braretec.SoftInstaller.Tests
             Assert.Equal("S840", form.configuration.MODEL_ID);
             Assert.Equal("Mario Rossi", form.currentCustomer.Name);
             Assert.True(c<TabControl>("tabControl1").Enabled);
+
+            // The vocal phones drawn while the R400 customer's 4 areas load over the 8 listed.
+            using (FileStream fs = new FileStream(storeFile(704), FileMode.Open))
+                form.configuration = (DeviceConfiguration)new XmlSerializer(typeof(DeviceConfiguration)).Deserialize(fs);
+            using (Bitmap bitmap = new Bitmap(100, 20))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                call(form, "comboBoxVocalPhones_DrawItem", c<ComboBox>("comboBoxVocalPhones"), new DrawItemEventArgs(graphics, form.Font, new Rectangle(0, 0, 100, 20), 0, DrawItemState.None));
         }
 
         void customerBaseMissing()
